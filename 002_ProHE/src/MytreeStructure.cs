@@ -4,7 +4,6 @@ using System.Data.Common;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using PROPIPE_STDLINKCODE;
-using Microsoft.Office.Interop;
 
 
 

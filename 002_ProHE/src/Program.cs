@@ -7,9 +7,6 @@ using System.Collections;
 using System.Data.OleDb;
 using System.Windows;
 using System.Data;
-using GlobalCad;
-using StdPlant;
-using GlobleCommon;
 using PROPIPE_STDLINKCODE;
 using System.Configuration;
 using System.Data.Common;
@@ -133,12 +130,9 @@ namespace ProHE
             ConnectionStringsSection csSection = (ConnectionStringsSection)configObj.GetSection("connectionStrings");
             // Each Jet OLE DB data source is the database folder plus a fixed .mdb file name,
             // which relies on the trailing backslash added in getPath.
-            csSection.ConnectionStrings["Master_IETConnectionString"].ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Program.p_strDatabasePath + "Master_BEM.mdb";
-            csSection.ConnectionStrings["Master_IETConnectionString"].ProviderName = "System.Data.OleDb";
+            csSection.ConnectionStrings["Master_GARRINIXConnectionString"].ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Program.p_strDatabasePath + "Master_BEM.mdb";
             csSection.ConnectionStrings["Master_InventiveConnectionString"].ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Program.p_strDatabasePath + "Master_Global.mdb";
-            csSection.ConnectionStrings["Master_InventiveConnectionString"].ProviderName = "System.Data.OleDb";
-            csSection.ConnectionStrings["Projects_IETConnectionString"].ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Program.p_strDatabasePath + "Project_BEM.mdb";
-            csSection.ConnectionStrings["Projects_IETConnectionString"].ProviderName = "System.Data.OleDb";
+            csSection.ConnectionStrings["Projects_GARRINIXConnectionString"].ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Program.p_strDatabasePath + "Project_BEM.mdb";
             // Saving writes the config file next to the executable, so the process needs write
             // access to that folder.
             configObj.Save();

@@ -4,14 +4,10 @@ using Application = System.Windows.Forms.Application;
 using System.Data.OleDb;
 using System.Data.OleDb;
 using PROPIPE_STDLINKCODE;
-using CADLINKCode;
-using PROCADCode;
 using Label = System.Windows.Forms.Label;
-using OfficeOpenXml;
 using System.Data.SqlClient;
 using System.Data.SqlClient;
 using System.Data.Common;
-using OfficeOpenXml.Style;
 using System.Security.Cryptography;
 
 namespace ProHE

@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace ProHE.forms
+{
+    public class frmDelProject : Form
+    {
+        public frmDelProject()
+        {
+            this.Text = "Remove Project";
+        }
+
+    }
+}

@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace ProHE
+{
+    public class frmAboutDraw : Form
+    {
+        public frmAboutDraw()
+        {
+            this.Text = "";
+        }
+
+    }
+}
