@@ -18,8 +18,8 @@ namespace LinkExample
         {
             File.Delete("LinkExample.mdb");
             ConnectDb link = new ConnectDb();
-            Run(link.gcnMASTER, "INSERT INTO tbl_Master_Global_Base_Materials (int_S_Base_Mat_ID, str_S_Base_Material) VALUES (1, 'Carbon Steel'), (2, 'Stainless Steel')");
-            Run(link.gcnPROJECT, "INSERT INTO tbl_Project_Details (int_S_Project_ID, str_S_Project_Code) VALUES (7, 'P-100')");
+            Run(link.gcnMASTER, "INSERT INTO tbl_Master_Global_Base_Materials (int_S_Base_Mat_ID, str_S_Base_Material) VALUES (@p0, @p1), (@p2, @p3)", 1, "Carbon Steel", 2, "Stainless Steel");
+            Run(link.gcnPROJECT, "INSERT INTO tbl_Project_Details (int_S_Project_ID, str_S_Project_Code) VALUES (@p0, @p1)", 7, "P-100");
 
             int id = link.GetBasematerialId("Stainless Steel");
             Console.WriteLine("GetBasematerialId(\"Stainless Steel\") = " + id);
@@ -45,11 +45,18 @@ namespace LinkExample
             link.Close(link.gcnMASTER);
         }
 
-        private static void Run(DbConnection connection, string sql)
+        private static void Run(DbConnection connection, string sql, params object[] values)
         {
             using (DbCommand command = connection.CreateCommand())
             {
                 command.CommandText = sql;
+                for (int i = 0; i < values.Length; i++)
+                {
+                    DbParameter parameter = command.CreateParameter();
+                    parameter.ParameterName = "@p" + i;
+                    parameter.Value = values[i];
+                    command.Parameters.Add(parameter);
+                }
                 command.ExecuteNonQuery();
             }
         }
