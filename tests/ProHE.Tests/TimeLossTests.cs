@@ -11,7 +11,7 @@ namespace ProHE.Tests
         /// dosing 600/300/900 s every 24/12/60 h, a 45 s forward flush. Recommended side: 30 s every
         /// 60 min, 300/240/600 s every 50/24/100 h, 30 s.
         /// </summary>
-        private static void DesignedUnit(string frequencyCEB3R = "100")
+        private static void DesignedUnit()
         {
             ProgramStart.Fresh();
             Program.p_intprojID = 1;
@@ -21,7 +21,7 @@ namespace ProHE.Tests
                 + ",Duration_chemical_injectionCEB2,Frequency_CEB_2,Duration_chemical_injectionCEB3,Frequency_CEB_3,Duration_Forward_Flush"
                 + ",Duration_Back_Flush_R,Frequency_Back_Flush_R,Duration_chemical_injectionCEB1_R,Frequency_CEB_1_R"
                 + ",Duration_chemical_injectionCEB2_R,Frequency_CEB_2_R,Duration_chemical_injectionCEB3_R,Frequency_CEB_3_R,Duration_Forward_Flush_R",
-                "1`^2`^100`^60`^30`^600`^24`^300`^12`^900`^60`^45`^30`^60`^300`^50`^240`^24`^600`^" + frequencyCEB3R + "`^30",
+                "1`^2`^100`^60`^30`^600`^24`^300`^12`^900`^60`^45`^30`^60`^300`^50`^240`^24`^600`^100`^30",
                 "tblProject_UF_MainDetails", "ID", Program.p_objCon_Project, "intProjectID = 1 And int_EquipId = 2");
         }
 
@@ -118,18 +118,5 @@ namespace ProHE.Tests
             }
         }
 
-        [Fact]
-        public void ASideWithABlankFrequencyIsLeftEmpty()
-        {
-            DesignedUnit(frequencyCEB3R: "");
-            using (frmQSEP_TimelossCal page = new frmQSEP_TimelossCal())
-            {
-                page.GiveVal();
-
-                Assert.Equal("390.25", Box(page, "txtTOTAL_TIMELOSS_PERHOUR_UI"));
-                Assert.Equal("", Box(page, "txtNORMAL_BACKFLUSH_R"));
-                Assert.Equal("", Box(page, "txtdblRMlossprdoftimeloss"));
-            }
-        }
     }
 }

@@ -84,27 +84,18 @@ namespace ProHE.forms
         /// <summary>
         /// Fills one side in seconds per hour, the day's loss in hours and the production lost in
         /// m³/h, each rounded to 2 places. Durations are in seconds, the backflush frequency in
-        /// minutes and the CEB frequencies in hours. A side whose settings are not all numbers, or
-        /// whose frequencies are not above zero, is emptied instead.
+        /// minutes and the CEB frequencies in hours.
         /// </summary>
         private void FillSide(IDataRecord row, string side, TextBox[] boxes, TextBox txtLoss)
         {
-            double durationBF = 0, freqBF = 0, durationFF = 0;
+            double durationBF = Convert.ToDouble(row["Duration_Back_Flush" + side].ToString());
+            double freqBF = Convert.ToDouble(row["Frequency_Back_Flush" + side].ToString());
+            double durationFF = Convert.ToDouble(row["Duration_Forward_Flush" + side].ToString());
             double[] durationCEB = new double[3], freqCEB = new double[3];
-            bool blnUsable = ReadNumber(row, "Duration_Back_Flush" + side, out durationBF)
-                && ReadNumber(row, "Frequency_Back_Flush" + side, out freqBF) && freqBF > 0
-                && ReadNumber(row, "Duration_Forward_Flush" + side, out durationFF);
-            for (int n = 0; n < 3 && blnUsable; n++)
+            for (int n = 0; n < 3; n++)
             {
-                blnUsable = ReadNumber(row, "Duration_chemical_injectionCEB" + (n + 1) + side, out durationCEB[n])
-                    && ReadNumber(row, "Frequency_CEB_" + (n + 1) + side, out freqCEB[n]) && freqCEB[n] > 0;
-            }
-            if (!blnUsable)
-            {
-                foreach (TextBox txtBox in boxes)
-                    txtBox.Text = "";
-                txtLoss.Text = "";
-                return;
+                durationCEB[n] = Convert.ToDouble(row["Duration_chemical_injectionCEB" + (n + 1) + side].ToString());
+                freqCEB[n] = Convert.ToDouble(row["Frequency_CEB_" + (n + 1) + side].ToString());
             }
 
             double normalBF = durationBF * 60 / freqBF;
@@ -141,13 +132,7 @@ namespace ProHE.forms
             for (int i = 0; i < boxes.Length; i++)
                 boxes[i].Text = Math.Round(values[i], 2).ToString();
 
-            double netFlow;
-            txtLoss.Text = ReadNumber(row, "dblNet_Product_Flow", out netFlow) ? Math.Round(netFlow * perDay / 24, 2).ToString() : "";
-        }
-
-        private static bool ReadNumber(IDataRecord row, string column, out double value)
-        {
-            return double.TryParse(row[column].ToString(), out value);
+            txtLoss.Text = Math.Round(Convert.ToDouble(row["dblNet_Product_Flow"].ToString()) * perDay / 24, 2).ToString();
         }
 
         #endregion
