@@ -723,6 +723,7 @@ namespace ProHE
                 //    and turn on and off required toolstrip
 
                 Form activeChild = this.ActiveMdiChild;
+                activeChild.Close();
                 activeChild.Dispose();
                 
                 // Only the Tag string is read from the child after it has been disposed. The tag
@@ -793,6 +794,7 @@ namespace ProHE
                 Form activeChild = this.ActiveMdiChild;
                 // With no active child there is nothing to go back from.
                 if (activeChild == null) return;
+                activeChild.Close();
                 activeChild.Dispose();
                 switch (Convert.ToInt32(activeChild.Tag.ToString()))
                 {

@@ -11,29 +11,6 @@ namespace ProHE.Tests
         private const string Row = " FROM tblProject_UF_MainDetails WHERE intProjectID = 1 And int_EquipId = 7";
 
         /// <summary>
-        /// The main window shown as at start, with its login and open-project dialogs closed and no
-        /// project opened: a page's Load and mdiMain.ActiveMdiChild need a shown main window.
-        /// </summary>
-        private static mdiMain ShownMain()
-        {
-            mdiMain main = new mdiMain();
-            using (Timer timer = new Timer())
-            {
-                timer.Interval = 50;
-                timer.Tick += delegate
-                {
-                    foreach (Form dialog in Application.OpenForms.OfType<Form>().Where(f => f is frmLogin || f is frmOpenProject).ToList())
-                    {
-                        dialog.Close();
-                    }
-                };
-                timer.Start();
-                main.Show();
-            }
-            return main;
-        }
-
-        /// <summary>
         /// Opens the design page of unit 7 of project 1 in the main window, with every box filled.
         /// </summary>
         private static frmQSEP_UFDesign OpenPage(mdiMain main)
@@ -58,14 +35,14 @@ namespace ProHE.Tests
         public void SaveStoresTheUnitsRowAndASecondSaveUpdatesIt()
         {
             ProgramStart.Fresh();
-            using (mdiMain main = ShownMain())
+            using (mdiMain main = new ShownMain())
             {
                 frmQSEP_UFDesign page = OpenPage(main);
                 Input(page, "txtService_Membrane_Flux").Text = "60";
                 Input(page, "cmbstrUF_Model").Text = "Outside In";
                 Assert.True(page.SaveMe());
                 Assert.Equal("Outside In", Program.str_UF_Model);
-                page.Dispose();
+                page.Close();
 
                 frmQSEP_UFDesign again = new frmQSEP_UFDesign();
                 main.adjustFrm(main, again);
@@ -74,7 +51,7 @@ namespace ProHE.Tests
                 Input(again, "txtService_Membrane_Flux").Text = "55";
                 Input(again, "cmbstr_Feed_Product_Flow").Text = "Product flow";
                 Assert.True(again.SaveMe());
-                again.Dispose();
+                again.Close();
             }
 
             Assert.Equal("1", ProgramStart.Value("SELECT COUNT(*)" + Row));
@@ -88,7 +65,7 @@ namespace ProHE.Tests
         public void AnEmptyBoxIsRefusedAndNothingIsStored()
         {
             ProgramStart.Fresh();
-            using (mdiMain main = ShownMain())
+            using (mdiMain main = new ShownMain())
             {
                 frmQSEP_UFDesign page = OpenPage(main);
                 Input(page, "txtABF_CEB3_Frequency_R").Text = "";
@@ -98,7 +75,7 @@ namespace ProHE.Tests
 
                 Assert.False(saved);
                 Assert.Equal(new[] { "ABF CEB 3 Frequency Cannot Be Empty" }, shown);
-                page.Dispose();
+                page.Close();
             }
             Assert.Equal("0", ProgramStart.Value("SELECT COUNT(*)" + Row));
         }
@@ -108,7 +85,7 @@ namespace ProHE.Tests
         {
             ProgramStart.Fresh();
             Program.p_blnOpenProject = false;
-            using (mdiMain main = ShownMain())
+            using (mdiMain main = new ShownMain())
             {
                 TreeView tree = (TreeView)typeof(mdiMain).GetField("treeView1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
                 tree.SelectedNode = tree.Nodes.Add("HE#1#1#7#0", "Q SEP HOME");

@@ -59,4 +59,34 @@ namespace ProHE.Tests
             return value == null ? "" : value.ToString();
         }
     }
+
+    /// <summary>
+    /// The main window shown, as a page's Load and mdiMain.ActiveMdiChild need, without its
+    /// start-up (login and open-project dialogs) or its exit prompt; its pages are closed, not
+    /// only disposed, when it is disposed, as Mono needs for a shown page.
+    /// </summary>
+    internal sealed class ShownMain : mdiMain
+    {
+        public ShownMain()
+        {
+            Show();
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            foreach (Form page in MdiChildren)
+            {
+                page.Close();
+            }
+            base.Dispose(disposing);
+        }
+    }
 }

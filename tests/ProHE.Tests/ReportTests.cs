@@ -14,36 +14,6 @@ namespace ProHE.Tests
     {
         private const string Unit = "intProjectID = 1 And int_EquipId = 1";
 
-        /// <summary>
-        /// The main window shown without its start-up (login and open-project dialogs) and its exit
-        /// prompt: pages opened in a main window that was never shown do not load. Its pages are
-        /// closed, as the tree does, before it is disposed (disposing a shown page throws in Mono).
-        /// </summary>
-        private sealed class ShownMain : mdiMain
-        {
-            public ShownMain()
-            {
-                Show();
-            }
-
-            protected override void OnLoad(EventArgs e)
-            {
-            }
-
-            protected override void OnFormClosing(FormClosingEventArgs e)
-            {
-            }
-
-            protected override void Dispose(bool disposing)
-            {
-                foreach (Form page in MdiChildren)
-                {
-                    page.Close();
-                }
-                base.Dispose(disposing);
-            }
-        }
-
         private static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];

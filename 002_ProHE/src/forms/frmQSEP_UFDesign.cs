@@ -158,14 +158,6 @@ namespace ProHE.forms
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            // mdiMain.goNext disposes this page while it is shown. Under Mono that throws "Cannot
-            // activate invisible or disabled control" and leaves the page among the MdiChildren,
-            // so a shown page is closed instead, which also disposes it.
-            if (disposing && IsMdiChild && Visible)
-            {
-                Close();
-                return;
-            }
             if (disposing && components != null)
             {
                 components.Dispose();
