@@ -243,6 +243,7 @@ namespace ProHE
                 Program.p_objstdlnk.deleteRecords("*", "tblProject_UF_MainDetails", Program.p_objCon_Project, strCondition);
                 Program.p_objstdlnk.deleteRecords("*", "tblProject_UF_WATER_LOSS_CAL", Program.p_objCon_Project, strCondition);
                 Program.p_objstdlnk.deleteRecords("*", "tblProject_UF_CHE_CAL", Program.p_objCon_Project, strCondition);
+                Program.p_objstdlnk.deleteRecords("*", "tblProject_UF_TIMELOSS", Program.p_objCon_Project, strCondition);
                 
                 Program.p_objstdlnk.deleteRecords("*", "tblProject_UF_REPORT_Details", Program.p_objCon_Project, strCondition);
 
@@ -983,6 +984,7 @@ namespace ProHE
                         treeView1.Nodes.Clear();
                         Program.p_blnOpenProject = false;
                         MakemyTree();
+                        treeView1.SelectedNode = treeView1.Nodes[0];
                         tn_old = treeView1.SelectedNode;
                         Program.p_blnOpenProject = true; 
                     }
