@@ -86,13 +86,6 @@ namespace ProHE.forms
 
         protected override void Dispose(bool disposing)
         {
-            // mdiMain.goNext/goPrev dispose this page while it is shown; Mono then throws on
-            // refocusing its text boxes ("Cannot activate invisible or disabled control") unless
-            // the page is hidden first.
-            if (disposing && Visible)
-            {
-                Hide();
-            }
             if (disposing && (components != null))
             {
                 components.Dispose();
