@@ -67,7 +67,7 @@ namespace ProHE
 			// if that text is not a number.
 			Program.strProjectCode = item.SubItems[1].Text.ToString();
 			Program.p_intprojID = Convert.ToInt32(item.SubItems[2].Text);
-			base.Dispose();
+			base.Close();
 		}
 
 		private void btnnew_Click_1(object sender, EventArgs e)
@@ -75,7 +75,7 @@ namespace ProHE
 			Program.strProjectCode = "New Project";
 			Program.p_intprojID = 9999;
 			Program.p_blnOpenProject = false;
-			base.Dispose();
+			base.Close();
 		}
 
 		private void btnOpen_Click_1(object sender, EventArgs e)

@@ -481,9 +481,9 @@ namespace ProHE
         //MdiMain = form,myFrm = child-form
         public void adjustFrm(Form mdiMain, Form myFrm)
         {
-            // Owner and MdiParent are set before Show so the form opens as a child of the main
-            // window. A Manual start position keeps its position unchanged.
-            myFrm.Owner = mdiMain;
+            // MdiParent is set before Show so the form opens as a child of the main window; an
+            // Owner as well would keep it from being disposed while shown. A Manual start position
+            // keeps its position unchanged.
             myFrm.MdiParent = mdiMain;
             myFrm.Dock = System.Windows.Forms.DockStyle.None;
             myFrm.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
@@ -724,7 +724,6 @@ namespace ProHE
                 //    and turn on and off required toolstrip
 
                 Form activeChild = this.ActiveMdiChild;
-                activeChild.Close();
                 activeChild.Dispose();
                 
                 // Only the Tag string is read from the child after it has been disposed. The tag
@@ -795,7 +794,6 @@ namespace ProHE
                 Form activeChild = this.ActiveMdiChild;
                 // With no active child there is nothing to go back from.
                 if (activeChild == null) return;
-                activeChild.Close();
                 activeChild.Dispose();
                 switch (Convert.ToInt32(activeChild.Tag.ToString()))
                 {
