@@ -87,20 +87,24 @@ namespace ProHE.Tests
         }
 
         [Fact]
-        public void NewInTheOpenProjectDialogLeadsToAProjectDetailThatSavesTheNewProject()
+        public void NewInTheOpenProjectDialogLeadsToAProjectDetailWhoseSaveMakesTheProjectAndOpensTheUnitPage()
         {
             ProgramStart.Fresh();
             AddProject(1, "P1");
             Program.p_blnNewProject = false;
 
             mdiMain main = Start("btnnew");
-            Assert.True(NewProjectDetail(main, "P2").SaveMe());
+            bool usable = main.Enabled;
+            NewProjectDetail(main, "P2");
+            main.SaveData();
+            Form opened = main.ActiveMdiChild;
             Close(main);
 
+            Assert.True(usable);
             Assert.Equal("P2", ProgramStart.Value("SELECT strProjectCode FROM tblProject_BEM WHERE ID = 2"));
             Assert.Equal(2, Program.p_intprojID);
             Assert.Equal("P2", Program.strProjectCode);
-            Assert.True(Program.p_blnNewProject);
+            Assert.IsType<frmQSEP_Basic_details>(opened);
         }
 
         [Fact]
