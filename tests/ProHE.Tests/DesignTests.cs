@@ -42,7 +42,7 @@ namespace ProHE.Tests
                 Input(page, "cmbstrUF_Model").Text = "Outside In";
                 Assert.True(page.SaveMe());
                 Assert.Equal("Outside In", Program.str_UF_Model);
-                page.Close();
+                page.Dispose();
 
                 frmQSEP_UFDesign again = new frmQSEP_UFDesign();
                 main.adjustFrm(main, again);
@@ -51,7 +51,7 @@ namespace ProHE.Tests
                 Input(again, "txtService_Membrane_Flux").Text = "55";
                 Input(again, "cmbstr_Feed_Product_Flow").Text = "Product flow";
                 Assert.True(again.SaveMe());
-                again.Close();
+                again.Dispose();
             }
 
             Assert.Equal("1", ProgramStart.Value("SELECT COUNT(*)" + Row));
@@ -75,7 +75,7 @@ namespace ProHE.Tests
 
                 Assert.False(saved);
                 Assert.Equal(new[] { "ABF CEB 3 Frequency Cannot Be Empty" }, shown);
-                page.Close();
+                page.Dispose();
             }
             Assert.Equal("0", ProgramStart.Value("SELECT COUNT(*)" + Row));
         }

@@ -62,8 +62,7 @@ namespace ProHE.Tests
 
     /// <summary>
     /// The main window shown, as a page's Load and mdiMain.ActiveMdiChild need, without its
-    /// start-up (login and open-project dialogs) or its exit prompt; its pages are closed, not
-    /// only disposed, when it is disposed, as Mono needs for a shown page.
+    /// start-up (login and open-project dialogs) or its exit prompt.
     /// </summary>
     internal sealed class ShownMain : mdiMain
     {
@@ -78,15 +77,6 @@ namespace ProHE.Tests
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            foreach (Form page in MdiChildren)
-            {
-                page.Close();
-            }
-            base.Dispose(disposing);
         }
     }
 }

@@ -63,21 +63,6 @@ namespace ProHE.Tests
             return main;
         }
 
-        /// <summary>
-        /// Under Mono a shown main window is hidden before its pages are closed, as otherwise
-        /// closing the active page fails.
-        /// </summary>
-        private static void Close(mdiMain main)
-        {
-            main.Hide();
-            foreach (Form page in main.MdiChildren)
-            {
-                page.Close();
-                page.Dispose();
-            }
-            main.Dispose();
-        }
-
         private static frmnewproject NewProjectDetail(mdiMain main, string code)
         {
             frmnewproject page = (frmnewproject)main.ActiveMdiChild;
@@ -98,7 +83,7 @@ namespace ProHE.Tests
             NewProjectDetail(main, "P2");
             main.SaveData();
             Form opened = main.ActiveMdiChild;
-            Close(main);
+            main.Dispose();
 
             Assert.True(usable);
             Assert.Equal("P2", ProgramStart.Value("SELECT strProjectCode FROM tblProject_BEM WHERE ID = 2"));
@@ -121,7 +106,7 @@ namespace ProHE.Tests
             Assert.Equal("/tmp/P1", Find<TextBox>(page, "txtDwgPath").Text);
             Find<TextBox>(page, "txtProjectCode").Text = "P1B";
             Assert.True(page.SaveMe());
-            Close(main);
+            main.Dispose();
 
             Assert.Equal("P1B", ProgramStart.Value("SELECT strProjectCode FROM tblProject_BEM WHERE ID = 1"));
             Assert.Equal("2", ProgramStart.Value("SELECT COUNT(*) FROM tblProject_BEM"));
@@ -140,7 +125,7 @@ namespace ProHE.Tests
             mdiMain main = Start("btnnew");
             frmnewproject page = NewProjectDetail(main, code);
             List<string> shown = MessageBoxes.Dismissed(() => saved = page.SaveMe());
-            Close(main);
+            main.Dispose();
 
             Assert.False(saved);
             Assert.Equal(new[] { message }, shown);
@@ -220,7 +205,7 @@ namespace ProHE.Tests
             frmQSEP_CommonInputs again = new frmQSEP_CommonInputs();
             main.adjustFrm(main, again);
             int loaded = Find<ComboBox>(again, "cmbUnits").SelectedIndex;
-            Close(main);
+            main.Dispose();
 
             Assert.Equal(chosen, ProgramStart.Value("SELECT strunitsset FROM tblProject_HE_Common_Details WHERE intProjectID = 1"));
             Assert.Equal("m3/hr", Program.str_flow_unit);
