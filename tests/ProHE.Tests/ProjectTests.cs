@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -112,6 +113,34 @@ namespace ProHE.Tests
             Assert.Equal("2", ProgramStart.Value("SELECT COUNT(*) FROM tblProject_BEM"));
             Assert.Equal(1, Program.p_intprojID);
             Assert.False(Program.p_blnNewProject);
+        }
+
+        /// <summary>
+        /// An opened project with a unit shows no page until a node is clicked: the unit, then the
+        /// project. Its Save rebuilds the tree, and selecting the unit node to add its design
+        /// section opens the unit page in the middle of that rebuild.
+        /// </summary>
+        [Fact]
+        public void SavingAnOpenedProjectWithAUnitStoresTheFolderAndKeepsTheUnitInTheTree()
+        {
+            ProgramStart.Fresh();
+            AddProject(1, "P1");
+            Program.p_objstdlnk.saveRecords("intProjectID,strTagNumber", "1`^UF-1", "tblProject_HE_Basic_Details", "ID", Program.p_objCon_Project, "ID = 1");
+            Program.p_objstdlnk.saveRecords("intProjectID,int_EquipId", "1`^1", "tblProject_UF_MainDetails", "ID", Program.p_objCon_Project, "int_EquipId = 1");
+            Program.p_blnNewProject = false;
+
+            mdiMain main = Start("btnOpen");
+            TreeView tree = Find<TreeView>(main, "treeView1");
+            tree.SelectedNode = tree.Nodes.Find("P1#1#1#1", true).Single();
+            tree.SelectedNode = tree.Nodes.Find("P1#1#1", true).Single();
+            Find<TextBox>(main.ActiveMdiChild, "txtDwgPath").Text = "/tmp/new";
+            Exception thrown = Record.Exception(() => main.SaveData());
+            string[] units = tree.Nodes.Find("P1#1#1", true).Single().Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+            main.Dispose();
+
+            Assert.Null(thrown);
+            Assert.Equal("/tmp/new", ProgramStart.Value("SELECT strDwgPath FROM tblProject_BEM WHERE ID = 1"));
+            Assert.Equal(new[] { "UF-1" }, units);
         }
 
         [Theory]

@@ -1,4 +1,5 @@
 using System;
+using System.Data.Common;
 using System.Drawing;
 using System.Windows.Forms;
 using PROPIPE_STDLINKCODE;
@@ -48,15 +49,14 @@ namespace ProHE.forms
         private void GiveVal()
         {
             string strsql = "SELECT * FROM tblProject_HE_Basic_Details WHERE intProjectID = " + Program.p_intprojID + " AND ID = " + Program.p_intCurrEquipID;
-            using (Program.Dr_lvw = MyTest.GetDataReader_old(Program.p_objCon_Project, strsql))
+            using (DbDataReader rdr = MyTest.GetDataReader_old(Program.p_objCon_Project, strsql))
             {
-                if (Program.Dr_lvw != null && Program.Dr_lvw.Read())
+                if (rdr != null && rdr.Read())
                 {
-                    txtTagNumber.Text = Program.Dr_lvw["strTagNumber"].ToString();
-                    txtEquipmentName.Text = Program.Dr_lvw["strEquipmentName"].ToString();
+                    txtTagNumber.Text = rdr["strTagNumber"].ToString();
+                    txtEquipmentName.Text = rdr["strEquipmentName"].ToString();
                 }
             }
-            Program.Dr_lvw = null;
         }
 
         /// <summary>
