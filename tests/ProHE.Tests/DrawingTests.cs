@@ -57,6 +57,18 @@ namespace ProHE.Tests
         }
 
         [Fact]
+        public void DrawingListOfAUnitWithNoFolderYetSaysSoAndListsNothing()
+        {
+            OpenUnit("P1");
+
+            using (fleDrawing page = new fleDrawing())
+            {
+                Assert.Equal(new[] { "Drawing Folder Doesn't Exists!!!" }, MessageBoxes.Dismissed(page.Show));
+                Assert.Empty(((ListView)page.Controls["lstDrawing"]).Items);
+            }
+        }
+
+        [Fact]
         public void DrawPageNamesTheUnitItsDrawingFolderAndTheCadFolder()
         {
             string root = OpenUnit("P1");

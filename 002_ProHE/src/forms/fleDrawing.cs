@@ -82,18 +82,16 @@ namespace ProHE.forms
 
             getTagNo();
 
-            // Only the root drawing path is checked; a missing HE/VST or tag subfolder makes
-            // GetFiles throw, which nothing here catches.
-            if (System.IO.Directory.Exists(drawingpath))
-            {
-                string Folder = "";
-                // Any equipment kind other than "HE" is looked up under VST, for example
-                // root\VST\E-101.
-                if (Program.p_strWhichEquip=="HE")
-                    Folder = drawingpath + "\\HE\\" + tag;
-                else
-                    Folder = drawingpath + "\\VST\\" + tag;
+            string Folder = "";
+            // Any equipment kind other than "HE" is looked up under VST, for example
+            // root\VST\E-101.
+            if (Program.p_strWhichEquip=="HE")
+                Folder = drawingpath + "\\HE\\" + tag;
+            else
+                Folder = drawingpath + "\\VST\\" + tag;
 
+            if (System.IO.Directory.Exists(Folder))
+            {
                 string[] strFile = System.IO.Directory.GetFiles(Folder, "*.dwg");
 
                 foreach (string File in strFile)
