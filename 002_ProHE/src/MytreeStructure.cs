@@ -220,7 +220,7 @@ namespace ProHE
                             for (int i = 0; i < intChildcnt; i++)
                             {
                                 strHETableName = "select * from " + arychildTable[i] + " where intProjectID = " + Program.p_intprojID + " and int_EquipId = " + Program.Dr_lvw["ID"];
-                                // Dr_lvw1 is opened for each section and is not disposed here.
+                                // Dr_lvw1 is opened for each section and closed once it is read.
                                 Program.Dr_lvw1 = MyTest.GetDataReader_old(Program.p_objCon_Project, strHETableName);
                                 // Because cnt must equal i, a section is added only while every
                                 // earlier section had rows; the first empty table stops the rest
@@ -232,6 +232,7 @@ namespace ProHE
                                     addNewNodeToTree(HESTR, strChildvalue, i, arychildnode[i], tv);
                                     cnt++;
                                 }
+                                Program.Dr_lvw1.Close();
 
                             }
 
@@ -287,7 +288,7 @@ namespace ProHE
                 {
                     while (rdr.Read())
                     {
-                        if (strEquipNm == null)
+                        if (strEquipNm == "")
                             strEquipNm += rdr["strShortEquipNm"].ToString();
                         else
                             strEquipNm = strEquipNm + "," + rdr["strShortEquipNm"].ToString();
@@ -309,10 +310,10 @@ namespace ProHE
                 {
                     while (rdr.Read())
                     {
-                        // The first row would read strShortEquipNm, but the field was just set to
-                        // an empty string, so that branch never runs here.
-                        if (strEquipNm == null)
-                            strEquipNm += rdr["strShortEquipNm"].ToString();
+                        // The field was just set to an empty string, so the first name goes in
+                        // without a comma.
+                        if (strEquipNm == "")
+                            strEquipNm += rdr["srEquipNm"].ToString();
                         else
                             strEquipNm = strEquipNm + "," + rdr["srEquipNm"].ToString();
                     }
@@ -348,11 +349,10 @@ namespace ProHE
             string strEquipName = null;
             strQuery = "SELECT srEquipNm FROM tblGlobal_Equipments WHERE ID =" + intequipID;
             // Queries the master connection, unlike the global connection used for the other
-            // equipment lookups. It reads one row and returns its name.
+            // equipment lookups. It reads one row and returns its name, or null when there is none.
             using (Program.Dr_lvw1 = MyTest.GetDataReader_old(Program.p_objCon_Master, strQuery))
             {
-                Program.Dr_lvw1.Read();
-                if (Program.Dr_lvw1 != null)
+                if (Program.Dr_lvw1 != null && Program.Dr_lvw1.Read())
                 {
                     strEquipName = Program.Dr_lvw1["srEquipNm"].ToString();
                 }

@@ -466,7 +466,7 @@ namespace ProHE
 
             DbCmd.CommandText = SqlQry;
             // The connection is opened only when it is closed or broken. If opening fails, a
-            // message is shown and execution still goes on to ExecuteReader.
+            // message is shown and the count is 0.
             if (dbCon.State == ConnectionState.Closed || dbCon.State == ConnectionState.Broken)
             {
                 try
@@ -476,6 +476,7 @@ namespace ProHE
                 catch (Exception e)
                 {
                     MessageBox.Show("Please check server Connection");
+                    return iCount;
                 }
             }
             using (dbReader = DbCmd.ExecuteReader())
@@ -956,6 +957,7 @@ namespace ProHE
                 {
                     retval = Reader[strFindFld].ToString();
                 }
+                Reader.Close();
             }
             else
             {

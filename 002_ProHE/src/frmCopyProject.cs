@@ -117,14 +117,15 @@ namespace ProHE
 
         private void cmbSrcEquip_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Clearing the equipment combo also raises this event; with SelectedIndex -1 the list
-            // lookup would throw.
-            srcEquipID = EquipID[cmbSrcEquip.SelectedIndex];
+            // Clearing the equipment combo also raises this event, with SelectedIndex -1 and no
+            // case picked.
+            if (cmbSrcEquip.SelectedIndex != -1)
+                srcEquipID = EquipID[cmbSrcEquip.SelectedIndex];
         }
 
         /// <summary>
         /// Inserts the copied basic-details row under the new tag, then reads back its ID by
-        /// project and tag, since the insert returns no key.
+        /// project and tag, newest first, since the insert returns no key and the tag may be in use.
         /// </summary>
         private void getEquipID()
         {
@@ -136,7 +137,7 @@ namespace ProHE
                      "WHERE intProjectID = " + srcProjectID + " AND ID = " + srcEquipID ;
             Program.Dr_lvw = MyTest.GetDataReader_old(Program.p_objCon_Project, strsql);
             // to get the new Equip ID
-            strsql = "SELECT ID FROM tblProject_HE_Basic_Details WHERE intProjectID =" + desProjectID + " AND strTagNumber = '" + strNewTag + "'";
+            strsql = "SELECT ID FROM tblProject_HE_Basic_Details WHERE intProjectID =" + desProjectID + " AND strTagNumber = '" + strNewTag + "' ORDER BY ID DESC";
             Program.Dr_lvw = MyTest.GetDataReader_old(Program.p_objCon_Project, strsql);
             if (Program.Dr_lvw != null)
             {

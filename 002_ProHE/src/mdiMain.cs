@@ -248,16 +248,18 @@ namespace ProHE
                 Program.p_objstdlnk.deleteRecords("*", "tblProject_UF_REPORT_Details", Program.p_objCon_Project, strCondition);
 
 
-                    // The table name comes from the selected equipment type. For "HE" this gives
+                    // The table name comes from the equipment type. A unit node's key starts with
+                    // the project code, not the type, so that gives "HE" and, for example,
                     // tblProject_HE_TubesheetDetails.
-                    Program.p_objstdlnk.deleteRecords("*", "tblProject_" + Program.p_strWhichEquip + "_TubesheetDetails", Program.p_objCon_Project, strCondition);
-                    Program.p_objstdlnk.deleteRecords("*", "tblProject_" + Program.p_strWhichEquip + "_ThicknessDetails", Program.p_objCon_Project, strCondition);
-                    Program.p_objstdlnk.deleteRecords("*", "tblProject_" + Program.p_strWhichEquip + "_SupportDetails", Program.p_objCon_Project, strCondition);
-                    Program.p_objstdlnk.deleteRecords("*", "tblProject_" + Program.p_strWhichEquip + "_OtherDetails", Program.p_objCon_Project, strCondition);
-                    Program.p_objstdlnk.deleteRecords("*", "tblProject_" + Program.p_strWhichEquip + "_DesignDetails", Program.p_objCon_Project, strCondition);
-                    Program.p_objstdlnk.deleteRecords("*", "tblProject_" + Program.p_strWhichEquip + "_MOC_Details", Program.p_objCon_Project, strCondition);
-                    Program.p_objstdlnk.deleteRecords("*", "tblProject_" + Program.p_strWhichEquip + "_Lengths", Program.p_objCon_Project, strCondition);
-                    Program.p_objstdlnk.deleteRecords("*", "tblProject_" + Program.p_strWhichEquip + "_NozzleDetails", Program.p_objCon_Project, strCondition);
+                    string strEquip = Program.p_strWhichEquip == "VST" ? "VST" : "HE";
+                    Program.p_objstdlnk.deleteRecords("*", "tblProject_" + strEquip + "_TubesheetDetails", Program.p_objCon_Project, strCondition);
+                    Program.p_objstdlnk.deleteRecords("*", "tblProject_" + strEquip + "_ThicknessDetails", Program.p_objCon_Project, strCondition);
+                    Program.p_objstdlnk.deleteRecords("*", "tblProject_" + strEquip + "_SupportDetails", Program.p_objCon_Project, strCondition);
+                    Program.p_objstdlnk.deleteRecords("*", "tblProject_" + strEquip + "_OtherDetails", Program.p_objCon_Project, strCondition);
+                    Program.p_objstdlnk.deleteRecords("*", "tblProject_" + strEquip + "_DesignDetails", Program.p_objCon_Project, strCondition);
+                    Program.p_objstdlnk.deleteRecords("*", "tblProject_" + strEquip + "_MOC_Details", Program.p_objCon_Project, strCondition);
+                    Program.p_objstdlnk.deleteRecords("*", "tblProject_" + strEquip + "_Lengths", Program.p_objCon_Project, strCondition);
+                    Program.p_objstdlnk.deleteRecords("*", "tblProject_" + strEquip + "_NozzleDetails", Program.p_objCon_Project, strCondition);
 
                 #endregion
 
@@ -724,6 +726,8 @@ namespace ProHE
                 //    and turn on and off required toolstrip
 
                 Form activeChild = this.ActiveMdiChild;
+                // With no active child there is nothing to go on from.
+                if (activeChild == null) return;
                 activeChild.Dispose();
                 
                 // Only the Tag string is read from the child after it has been disposed. The tag
@@ -893,6 +897,8 @@ namespace ProHE
             {
                 // Access the currently active child form. 
                 Form activeChild = this.ActiveMdiChild;
+                // With no active child there is nothing to save.
+                if (activeChild == null) return;
                 TreeNode[] findNode;
 
                 // SaveData dispatches on the child's caption. Each caption must match its form's

@@ -101,5 +101,17 @@ namespace ProHE.Tests
                 report.Close();
             }
         }
+
+        [Fact]
+        public void SaveAndNextWithNoPageOpenDoNothing()
+        {
+            ProgramStart.Fresh();
+            using (mdiMain main = new ShownMain())
+            {
+                Assert.Null(Record.Exception(() => main.SaveData()));
+                Assert.Null(Record.Exception(() => main.goNext()));
+                Assert.Empty(main.MdiChildren);
+            }
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Data.Common;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -182,6 +183,46 @@ namespace ProHE.Tests
                 Assert.Equal("Outside In", ProgramStart.Value("SELECT strUF_Model FROM tblProject_UF_MainDetails WHERE int_EquipId = 2"));
                 Assert.Equal(new[] { "UF-9" }, ChildTexts(TreeOf(main), "DEST#2#2"));
             }
+        }
+
+        [Fact]
+        public void CopyUnderATagInUseGivesTheRowsToTheNewUnit()
+        {
+            ProgramStart.Fresh();
+            OpenProject("SRC", 1);
+            AddUnit(1, 1, "UF-1");
+            AddUfRow("tblProject_UF_MainDetails", 1, 1);
+            OpenProject("DEST", 2);
+            AddUnit(2, 2, "UF-9");
+
+            using (mdiMain main = new mdiMain())
+            {
+                frmCopyProject copy = new frmCopyProject();
+                main.adjustFrm(main, copy);
+                copy.FillCombo();
+                Field<ComboBox>(copy, "cmbSrcProject").SelectedIndex = 0;
+                Field<ComboBox>(copy, "cmbSrcEquip").SelectedIndex = 0;
+                Field<TextBox>(copy, "txtNewEquip").Text = "UF-9";
+                MethodInfo click = typeof(frmCopyProject).GetMethod("btnCopy_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+
+                MessageBoxes.Dismissed(() => click.Invoke(copy, new object[] { null, EventArgs.Empty }));
+
+                Assert.Equal(0, Count("tblProject_UF_MainDetails", "int_EquipId = 2"));
+                Assert.Equal(1, Count("tblProject_UF_MainDetails", "intProjectID = 2 AND int_EquipId = 3"));
+            }
+        }
+
+        [Fact]
+        public void EquipmentNameLookUpsListTheNamesWithoutAStrayCommaAndGiveNullForAnUnknownId()
+        {
+            ProgramStart.Fresh();
+            DbCommand command = Program.p_objCon_Master.CreateCommand();
+            command.CommandText = "CREATE TABLE tblGlobal_Equipments (ID INT, srEquipNm TEXT)";
+            command.ExecuteNonQuery();
+
+            Assert.Equal("Q-SEP ULTRAFILTRATION DESIGN", Program.objTreeStruct.getEquipForClient1_name());
+            Assert.Equal("HE", Program.objTreeStruct.getEquipForClient1_shortName());
+            Assert.Null(Program.objTreeStruct.getEquipNm(1));
         }
 
         [Fact]
