@@ -165,5 +165,32 @@ namespace ProHE.Tests
             Assert.Equal("H2SO4", ProgramStart.Value("SELECT pH_Acid_CEB_Unit FROM tblProject_UF_CHE_CAL WHERE " + Unit));
             Assert.Equal("637.73", ProgramStart.Value("SELECT Acid_Dose_CEB FROM tblProject_UF_CHE_CAL WHERE " + Unit));
         }
+
+        // The H2SO4 page of the test above, at 637.73 mg/l. An emptied feed pH box holds no number
+        // yet, so neither it nor a combo changes the doses. Above pH 14, the table's last pH, the
+        // page keeps the 1.99999 H+ per H2SO4 of its last lookup (pH 7): at pH 15 the carbonate
+        // takes 461156.84 mmol/l of H+ to reach pH 2, so 461156.84 / 1.99999 × 98.08 + 10 / 2 ×
+        // 98.08 = 22615734.87 mg/l.
+        [Fact]
+        public void ChemicalPageWaitsForAFeedPHAndDosesH2SO4AboveTheTable()
+        {
+            ProgramStart.Fresh();
+            Program.p_intprojID = 1;
+            Program.p_intCurrEquipID = 1;
+            using (frmQSEP_ChemicalCal page = new frmQSEP_ChemicalCal { fmain_temp = "25", fmain_txtalkalinity = "150", fmain_txtTDS = "500", fmain_txtFeedPH = "7",
+                fmain_cmbPHAcidCEB = "2", fmain_cmbphacidcebUnit = "H2SO4", fmain_cmbPHCausticCEB = "10.5", fmain_cmbChlorinedoseCEB = "50" })
+            {
+                page.Show();
+                TextBox acidDose = Find<TextBox>(page, "txtAcidDoseCEB");
+                Assert.Equal("637.73", acidDose.Text);
+
+                Find<TextBox>(page, "txtFeedPH").Text = "";
+                Find<ComboBox>(page, "cmbPHCausticCEB").Text = "12";
+                Assert.Equal("637.73", acidDose.Text);
+
+                Find<TextBox>(page, "txtFeedPH").Text = "15";
+                Assert.Equal("22615734.87", acidDose.Text);
+            }
+        }
     }
 }

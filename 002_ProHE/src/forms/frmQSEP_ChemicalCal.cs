@@ -130,8 +130,8 @@ namespace ProHE.forms
          {
              String s = txtFeedPH.Text;
              string startph1 = s.ToString();
-             // The feed pH is parsed with the current culture. Every handler below ends up here,
-             // so a blank or partly typed pH box throws on each keystroke.
+             // The feed pH is parsed with the current culture. The change handlers below come
+             // here only when InputsAreNumbers holds.
              startph = Convert.ToDouble(startph1);  // feed ph value in double  
 
              // Read from SelectedItem, so the acid target is always one of the FillCombo values,
@@ -555,9 +555,20 @@ namespace ProHE.forms
          }
 
 
+         /// <summary>
+         /// False while a temperature, alkalinity, TDS or feed pH box is empty or partly typed, so
+         /// the change handlers leave the doses until every box holds a number.
+         /// </summary>
+         private bool InputsAreNumbers()
+         {
+             double value;
+             return double.TryParse(txttemp.Text, out value) && double.TryParse(txtalkalinity.Text, out value)
+                 && double.TryParse(txtTDS.Text, out value) && double.TryParse(txtFeedPH.Text, out value);
+         }
+
          private void cmbphacidcebUnit_SelectedIndexChanged(object sender, EventArgs e)
          {
-             if (m_sngLoad == 1)
+             if (m_sngLoad == 1 && InputsAreNumbers())
              {
                  if (cmbphacidcebUnit.SelectedItem.ToString() == "HCL")
                  {
@@ -595,9 +606,9 @@ namespace ProHE.forms
                  {
                      if (Dr != null)
                      {
-                         // H2so4unit is static, so when the query returns no row, the value from
-                         // an earlier lookup is kept.
-                         if (Dr["Hplus_H2SO4"].ToString() != null)
+                         // MIN gives NULL when the feed pH is above every pH of the table.
+                         // H2so4unit is static, so the value from an earlier lookup is then kept.
+                         if (Dr["Hplus_H2SO4"] != DBNull.Value)
                              H2so4unit = Dr["Hplus_H2SO4"].ToString();
 
                      }
@@ -610,7 +621,7 @@ namespace ProHE.forms
 
          private void cmbPHAcidCEB_SelectedIndexChanged(object sender, EventArgs e)
          {
-             if (m_sngLoad == 1)
+             if (m_sngLoad == 1 && InputsAreNumbers())
              {
                  if (cmbphacidcebUnit.SelectedItem.ToString() == "HCL")
                  {
@@ -631,7 +642,7 @@ namespace ProHE.forms
          /// </summary>
          private void cmbPHCausticCEB_SelectedIndexChanged(object sender, EventArgs e)
          {
-             if (m_sngLoad == 1)
+             if (m_sngLoad == 1 && InputsAreNumbers())
              {
 
                  this.cal();
@@ -656,7 +667,7 @@ namespace ProHE.forms
          /// </summary>
          private void txtFeedPH_TextChanged(object sender, EventArgs e)
          {
-             if (m_sngLoad == 1)
+             if (m_sngLoad == 1 && InputsAreNumbers())
              {
                  if (cmbphacidcebUnit.SelectedItem.ToString() == "HCL")
                  {
@@ -674,7 +685,7 @@ namespace ProHE.forms
 
          private void txtTDS_TextChanged(object sender, EventArgs e)
          {
-             if (m_sngLoad == 1)
+             if (m_sngLoad == 1 && InputsAreNumbers())
              {
                  if (cmbphacidcebUnit.SelectedItem.ToString() == "HCL")
                  {
@@ -692,7 +703,7 @@ namespace ProHE.forms
 
          private void txtalkalinity_TextChanged(object sender, EventArgs e)
          {
-             if (m_sngLoad == 1)
+             if (m_sngLoad == 1 && InputsAreNumbers())
              {
                  if (cmbphacidcebUnit.SelectedItem.ToString() == "HCL")
                  {
