@@ -442,8 +442,8 @@ namespace ProHE.forms
              objfrmTLossCal.GiveVal();
              bool isOk = objfrmTLossCal.SaveMe();
 
-             // Returns true whatever saveRecords or the time-loss save report.
-             return true;
+             // saveRecords gives "" when it could not read the table.
+             return strrval != "" && isOk;
          }
 
          public void getfields()
@@ -662,8 +662,7 @@ namespace ProHE.forms
          }
 
          /// <summary>
-         /// Temperature has no change handler in the designer, so only feed pH, TDS, alkalinity and
-         /// the combos cause a recalculation.
+         /// The temperature box's handler recalculates through this one too.
          /// </summary>
          private void txtFeedPH_TextChanged(object sender, EventArgs e)
          {
@@ -717,6 +716,11 @@ namespace ProHE.forms
                      this.cal3();
                  }
              }
+         }
+
+         private void txttemp_TextChanged(object sender, EventArgs e)
+         {
+             txtFeedPH_TextChanged(sender, e);
          }
 
 
@@ -1078,6 +1082,7 @@ namespace ProHE.forms
              this.txttemp.Size = new System.Drawing.Size(100, 21);
              this.txttemp.TabIndex = 7;
              this.txttemp.Text = "25";
+             this.txttemp.TextChanged += new System.EventHandler(this.txttemp_TextChanged);
              // 
              // label7
              // 
