@@ -130,8 +130,8 @@ namespace ProHE.forms
          {
              String s = txtFeedPH.Text;
              string startph1 = s.ToString();
-             // The feed pH is parsed with the current culture. Every handler below ends up here,
-             // so a blank or partly typed pH box throws on each keystroke.
+             // The feed pH is parsed with the current culture. The change handlers below come
+             // here only when InputsAreNumbers holds.
              startph = Convert.ToDouble(startph1);  // feed ph value in double  
 
              // Read from SelectedItem, so the acid target is always one of the FillCombo values,
@@ -442,8 +442,8 @@ namespace ProHE.forms
              objfrmTLossCal.GiveVal();
              bool isOk = objfrmTLossCal.SaveMe();
 
-             // Returns true whatever saveRecords or the time-loss save report.
-             return true;
+             // saveRecords gives "" when it could not read the table.
+             return strrval != "" && isOk;
          }
 
          public void getfields()
@@ -555,9 +555,20 @@ namespace ProHE.forms
          }
 
 
+         /// <summary>
+         /// False while a temperature, alkalinity, TDS or feed pH box is empty or partly typed, so
+         /// the change handlers leave the doses until every box holds a number.
+         /// </summary>
+         private bool InputsAreNumbers()
+         {
+             double value;
+             return double.TryParse(txttemp.Text, out value) && double.TryParse(txtalkalinity.Text, out value)
+                 && double.TryParse(txtTDS.Text, out value) && double.TryParse(txtFeedPH.Text, out value);
+         }
+
          private void cmbphacidcebUnit_SelectedIndexChanged(object sender, EventArgs e)
          {
-             if (m_sngLoad == 1)
+             if (m_sngLoad == 1 && InputsAreNumbers())
              {
                  if (cmbphacidcebUnit.SelectedItem.ToString() == "HCL")
                  {
@@ -595,9 +606,9 @@ namespace ProHE.forms
                  {
                      if (Dr != null)
                      {
-                         // H2so4unit is static, so when the query returns no row, the value from
-                         // an earlier lookup is kept.
-                         if (Dr["Hplus_H2SO4"].ToString() != null)
+                         // MIN gives NULL when the feed pH is above every pH of the table.
+                         // H2so4unit is static, so the value from an earlier lookup is then kept.
+                         if (Dr["Hplus_H2SO4"] != DBNull.Value)
                              H2so4unit = Dr["Hplus_H2SO4"].ToString();
 
                      }
@@ -610,7 +621,7 @@ namespace ProHE.forms
 
          private void cmbPHAcidCEB_SelectedIndexChanged(object sender, EventArgs e)
          {
-             if (m_sngLoad == 1)
+             if (m_sngLoad == 1 && InputsAreNumbers())
              {
                  if (cmbphacidcebUnit.SelectedItem.ToString() == "HCL")
                  {
@@ -631,7 +642,7 @@ namespace ProHE.forms
          /// </summary>
          private void cmbPHCausticCEB_SelectedIndexChanged(object sender, EventArgs e)
          {
-             if (m_sngLoad == 1)
+             if (m_sngLoad == 1 && InputsAreNumbers())
              {
 
                  this.cal();
@@ -651,12 +662,11 @@ namespace ProHE.forms
          }
 
          /// <summary>
-         /// Temperature has no change handler in the designer, so only feed pH, TDS, alkalinity and
-         /// the combos cause a recalculation.
+         /// The temperature box's handler recalculates through this one too.
          /// </summary>
          private void txtFeedPH_TextChanged(object sender, EventArgs e)
          {
-             if (m_sngLoad == 1)
+             if (m_sngLoad == 1 && InputsAreNumbers())
              {
                  if (cmbphacidcebUnit.SelectedItem.ToString() == "HCL")
                  {
@@ -674,7 +684,7 @@ namespace ProHE.forms
 
          private void txtTDS_TextChanged(object sender, EventArgs e)
          {
-             if (m_sngLoad == 1)
+             if (m_sngLoad == 1 && InputsAreNumbers())
              {
                  if (cmbphacidcebUnit.SelectedItem.ToString() == "HCL")
                  {
@@ -692,7 +702,7 @@ namespace ProHE.forms
 
          private void txtalkalinity_TextChanged(object sender, EventArgs e)
          {
-             if (m_sngLoad == 1)
+             if (m_sngLoad == 1 && InputsAreNumbers())
              {
                  if (cmbphacidcebUnit.SelectedItem.ToString() == "HCL")
                  {
@@ -706,6 +716,11 @@ namespace ProHE.forms
                      this.cal3();
                  }
              }
+         }
+
+         private void txttemp_TextChanged(object sender, EventArgs e)
+         {
+             txtFeedPH_TextChanged(sender, e);
          }
 
 
@@ -1067,6 +1082,7 @@ namespace ProHE.forms
              this.txttemp.Size = new System.Drawing.Size(100, 21);
              this.txttemp.TabIndex = 7;
              this.txttemp.Text = "25";
+             this.txttemp.TextChanged += new System.EventHandler(this.txttemp_TextChanged);
              // 
              // label7
              // 
