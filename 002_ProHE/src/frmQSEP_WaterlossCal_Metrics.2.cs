@@ -162,9 +162,9 @@ namespace ProHE
 						double dblUIWRFluxBF1 = (double) (dblUIWRFluxBF / 1000);
 						txtUIWRWtrReqFluxBF.Text = System.Math.Round(dblUIWRFluxBF1, 2).ToString();
 						
-						// The duration here is the CEB2 injection duration read from the database,
-						// not the backflush duration shown in txtUIWRDurBF.
-						double dblUIWRFluxBF2 = (double) ((dblUIWRFluxBF1 * dblUIWRFreqBF) * (System.Convert.ToDouble(strUIwaterlossCEB2Duration)));
+						// The duration here is the backflush duration shown in txtUIWRDurBF, as for
+						// the CEB1 and CEB3 backflushes.
+						double dblUIWRFluxBF2 = (double) ((dblUIWRFluxBF1 * dblUIWRFreqBF) * (System.Convert.ToDouble(txtUIWRDurBF.Text)));
 						double dblUIWRFluxBF3 = (double) (dblUIWRFluxBF2 / 3600);
 						txtUIWRwtrReqforBF.Text = System.Math.Round(dblUIWRFluxBF3, 4).ToString();
 						

@@ -67,9 +67,9 @@ namespace ProHE
                         if (Program.Dr_lvw1["CEB_1_Hypo_Caustic_Membrane_Flux_R"].ToString() != null) txtremCEB1flux.Text = Program.Dr_lvw1["CEB_1_Hypo_Caustic_Membrane_Flux_R"].ToString();
                         if ((Program.Dr_lvw1["Duration_chemical_injectionCEB1_R"].ToString() != null)) txtREMdurationCEB1.Text = Program.Dr_lvw1["Duration_chemical_injectionCEB1_R"].ToString();
 
-                        // The CEB1 frequency shown here is fixed at 24 and does not come from the
-                        // record. 1 / 24 gives 0.042 cycles.
-                        txtREMWTRLOSSMODElCEB1freq.Text = "24";
+                        // CEB1 cycles are the reciprocal of Frequency_CEB_1_R. For example, 24 gives
+                        // 0.042 cycles.
+                        if ((Program.Dr_lvw1["Frequency_CEB_1_R"].ToString() != null)) txtREMWTRLOSSMODElCEB1freq.Text = Program.Dr_lvw1["Frequency_CEB_1_R"].ToString();
                         string TXTcycle = txtREMWTRLOSSMODElCEB1freq.Text;
                         double cycleinhour = 1 / (Convert.ToDouble(TXTcycle));
                         txtREMwatermodulecycle.Text = (System.Math.Round(cycleinhour, 3)).ToString();
@@ -153,9 +153,9 @@ namespace ProHE
                         double WTRREQflow = (Convert.ToDouble(AA2)) * (Convert.ToDouble(mem));
                         double WTRREQflow1 = WTRREQflow / 1000;
                         txtREMWRWtrReqBF.Text = (System.Math.Round(WTRREQflow1, 2)).ToString();
-                        // The CEB2 backflush volume is flow × CEB2 cycles × a duration, divided by
-                        // 3600.
-                        double WTRREQReq = WTRREQflow1 * WTRREQFreqBC * (Convert.ToDouble(TXTCEB2Duration));
+                        // The CEB2 backflush volume is flow × CEB2 cycles × the backflush duration,
+                        // divided by 3600.
+                        double WTRREQReq = WTRREQflow1 * WTRREQFreqBC * (Convert.ToDouble(TXTdurationBF));
                         double WTRREQReq1 = WTRREQReq / 3600;
                         txtREMWRTotalwtrforBF.Text = (System.Math.Round(WTRREQReq1, 4)).ToString();
                         double WTRREQTOT = (Convert.ToDouble(WTRREQReq1)) + (Convert.ToDouble(CEB2WtrReqForCEB2Req1));

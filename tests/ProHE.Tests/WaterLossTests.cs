@@ -1,6 +1,8 @@
 using System;
+using System.Data.Common;
 using System.Reflection;
 using System.Windows.Forms;
+using ProHE.BAL;
 using Xunit;
 
 namespace ProHE.Tests
@@ -52,9 +54,9 @@ namespace ProHE.Tests
                 Assert.Equal(100 * 50 / 1000, Num(page, "txtUIWTRLossNormalBFFluxFlow"));
                 // 675 m3/h gives 675000 / (0.9 x 50 x 60) = 250 modules, split into 3 trains of 83.
                 Assert.Equal(3 * 83, Num(page, "txtusernomodule"));
-                Assert.Equal(0.2212, Num(page, "txtUILossBFCEB123"));
-                Assert.Equal(Math.Round(675 + 0.2212 * 249, 2), Num(page, "txtUiGrossFlow"));
-                Assert.Equal(Math.Round(675 / (675 + 0.2212 * 249) * 100), Num(page, "txtUIrec"));
+                Assert.Equal(0.2056, Num(page, "txtUILossBFCEB123"));
+                Assert.Equal(Math.Round(675 + 0.2056 * 249, 2), Num(page, "txtUiGrossFlow"));
+                Assert.Equal(Math.Round(675 / (675 + 0.2056 * 249) * 100), Num(page, "txtUIrec"));
             }
         }
 
@@ -69,9 +71,9 @@ namespace ProHE.Tests
                 Assert.Equal(60 / 20, Num(page, "txtREMWTRLossNormalBFFluxCycles"));
                 Assert.Equal(120 * 50 / 1000, Num(page, "txtREMWTRLossNormalBFFluxFlow"));
                 Assert.Equal(Math.Round(675000 / (0.9 * 50 * 50)), Num(page, "txtremnoofmodule"));
-                Assert.Equal(0.27, Num(page, "txtlossblackflush"));
-                Assert.Equal(Math.Round(675 + 0.27 * 300, 1), Num(page, "txtRMGRossFlow"));
-                Assert.Equal(Math.Round(675 / (675 + 0.27 * 300) * 100), Num(page, "txtRMrecovery"));
+                Assert.Equal(0.25, Num(page, "txtlossblackflush"));
+                Assert.Equal(Math.Round(675 + 0.25 * 300, 1), Num(page, "txtRMGRossFlow"));
+                Assert.Equal(Math.Round(675 / (675 + 0.25 * 300) * 100), Num(page, "txtRMrecovery"));
             }
         }
 
@@ -102,12 +104,50 @@ namespace ProHE.Tests
             Assert.Equal("1", ProgramStart.Value("SELECT COUNT(*) FROM tblProject_UF_WATER_LOSS_CAL"));
             Assert.Equal(100, Col("FLUX_BACKFLUSH_CEB2"));
             Assert.Equal(100 * 50 / 1000, Col("FLOW_BACKFLUSH_CEB2"));
-            // Requirement 5 x 1/48 x 600 / 3600; the total adds the CEB2 injection, 4 x 0.021 x 600 / 3600.
-            Assert.Equal(0.0174, Col("WATER_REQUIREMENT_BACKFLUSH_CEB2"));
-            Assert.Equal(0.0314, Col("TOT_WATER_REQUIREMENT_CEB2"));
+            // Requirement 5 x 1/48 x 60 / 3600; the total adds the CEB2 injection, 4 x 0.021 x 600 / 3600.
+            Assert.Equal(0.0017, Col("WATER_REQUIREMENT_BACKFLUSH_CEB2"));
+            Assert.Equal(0.0157, Col("TOT_WATER_REQUIREMENT_CEB2"));
             Assert.Equal(120 * 50 / 1000, Col("FLOW_BACKFLUSH_CEB2_R"));
             Assert.Equal(249 * 50 * 80 / 1000, Col("CEBPumpFlow_UI"));
-            Assert.Equal(756, Col("Gross_Flow_R"));
+            Assert.Equal(750, Col("Gross_Flow_R"));
+        }
+
+        [Fact]
+        public void TheCeb2BackflushTakesTheBackflushDurationOnBothSides()
+        {
+            Unit("675");
+            using (var page = new frmQSEP_WaterlossCal_Metrics())
+            {
+                page.GiveVal();
+                page.water_calc();
+
+                // 5 x 1/48 x 60 / 3600 and 6 x 1/96 x 45 / 3600, not the 600 s of the CEB2 injection.
+                Assert.Equal(0.0017, Num(page, "txtUIWRwtrReqforBF"));
+                Assert.Equal(0.0008, Num(page, "txtREMWRTotalwtrforBF"));
+                Assert.Equal(0.0086, Num(page, "txtREMWRTOTwtrforCEB2"));
+            }
+        }
+
+        [Fact]
+        public void TheRecommendedCeb1TakesItsRecordedFrequency()
+        {
+            Unit("675");
+            using (var page = new frmQSEP_WaterlossCal_Metrics())
+            {
+                page.water_calc();
+
+                Assert.Equal(48, Num(page, "txtREMWTRLOSSMODElCEB1freq"));
+                // 1/48 x 4.5 x 300 / 3600.
+                Assert.Equal(0.0078, Num(page, "txtREMwaterlossmodtotalreqceb1"));
+            }
+        }
+
+        [Fact]
+        public void ADesignTableThatCannotBeReadIsAnErrorNotAnEmptyTable()
+        {
+            ProgramStart.Fresh();
+
+            Assert.ThrowsAny<DbException>(() => clsWaterLossCal.SelectDtQry("tblProject_UF_MainDetails", "intNoSuchColumn = 1", Program.p_objCon_Project));
         }
     }
 }

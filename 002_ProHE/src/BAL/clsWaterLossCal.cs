@@ -53,6 +53,7 @@ namespace ProHE.BAL
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
