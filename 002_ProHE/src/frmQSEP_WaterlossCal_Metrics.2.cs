@@ -235,9 +235,10 @@ namespace ProHE
 						if((Program.Dr_lvw["Frequency_Forward_Flush"].ToString()) != null)
 							txtUIFreqFFlush.Text = (Program.Dr_lvw["Frequency_Forward_Flush"].ToString());
 						
-						// The forward flush duration shown on screen is fixed at 20. The forward
-						// flush calculation at line 259 uses the stored duration instead.
-						txtUIDurationFFlush.Text = "20";
+						// The forward flush duration shown is the stored one that the forward flush
+						// calculation below uses.
+						if((Program.Dr_lvw["Duration_Forward_Flush"].ToString()) != null)
+							txtUIDurationFFlush.Text = (Program.Dr_lvw["Duration_Forward_Flush"].ToString());
 						
 						memarea = System.Convert.ToDouble(mem);
 						txtmemuserdefinedarea.Text = (memarea).ToString();
@@ -321,9 +322,10 @@ namespace ProHE
 						double dblcal2 = (double) ((dblUIUserNetFlowrate / GrossRate) * 100);
 						txtUIrec.Text = System.Math.Round(dblcal2, 0).ToString();
 						
-						// The train field always shows 1, and the total module count uses a factor
-						// of 1, even when the loop above split the modules into several trains.
-						txtUItrain.Text = "1";
+						// The train field shows the trains the loop above split the modules into.
+						// The total module count uses a factor of 1, as FinalCalNOofModule already
+						// counts the modules of every train.
+						txtUItrain.Text = trainno.ToString();
 						
 						double dblTotalmodule = ((FinalCalNOofModule) * 1);
 						txtUItotalnomodl.Text = System.Math.Round(dblTotalmodule , 2).ToString();

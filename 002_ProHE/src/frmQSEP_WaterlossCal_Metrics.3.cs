@@ -216,9 +216,9 @@ namespace ProHE
                         // CEB2 and CEB3. Only the displayed copy is rounded.
                         TOTwaterReq_R = (Convert.ToDouble(TCEB3WTRREQReq1)) + (Convert.ToDouble(WTRREQTOT)) + (Convert.ToDouble(total)) + (Convert.ToDouble(blackflushwtrrequirement));
                         txtREMwtrlossmod123.Text = (System.Math.Round(TOTwaterReq_R, 2)).ToString();
-                        // The forward-flush duration shown here is fixed at 20. The forward-flush
-                        // waste at line 234 uses Duration_Forward_Flush_R instead.
-                        txtREMDurationFFlush.Text = "20";
+                        // The forward-flush duration shown is Duration_Forward_Flush_R, which the
+                        // forward-flush waste below uses.
+                        if (Program.Dr_lvw1["Duration_Forward_Flush_R"].ToString() != null) txtREMDurationFFlush.Text = Program.Dr_lvw1["Duration_Forward_Flush_R"].ToString();
 
                         if (Program.Dr_lvw1["Frequency_Back_Flush_R"].ToString() != null) txtREMFreqFFlush.Text = Program.Dr_lvw1["Frequency_Back_Flush_R"].ToString();
 

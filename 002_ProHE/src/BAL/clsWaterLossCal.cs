@@ -57,6 +57,7 @@ namespace ProHE.BAL
             }
             finally
             {
+                if (dr != null) dr.Close();
             }
             return Dt;
         }
@@ -80,6 +81,7 @@ namespace ProHE.BAL
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
