@@ -53,9 +53,11 @@ namespace ProHE.BAL
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
+                if (dr != null) dr.Close();
             }
             return Dt;
         }
@@ -79,6 +81,7 @@ namespace ProHE.BAL
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
