@@ -336,7 +336,10 @@ namespace PROPIPE_STDLINKCODE
             string strQry = "select int_S_Rating_ID from tbl_Master_Global_Ratings where str_S_Rating_Desc='" + SqlQuote(strRating_val) + "'";
 
             string RatingId = MyTest.GetRecordString(gcnMASTER, strQry, "*", "\n");
-
+            if (RatingId == "")
+            {
+                RatingId = "0";
+            }
             int RatingableId = Convert.ToInt32(RatingId);
 
             return RatingableId;
@@ -609,8 +612,7 @@ namespace PROPIPE_STDLINKCODE
 
             if (drService != null)
             {
-                drService.Read();
-                if (drService.GetValue(0).ToString() != "")
+                if (drService.Read() && drService.GetValue(0).ToString() != "")
                 {
                     Service_Id = Convert.ToInt32(drService.GetValue(0).ToString());
 
@@ -630,12 +632,12 @@ namespace PROPIPE_STDLINKCODE
             IDataReader dr = MyTest.GetDataReader(gcnMASTER_Client, Service_Code_Qry);
 
 
-            dr.Read();
-            if (dr.GetValue(0).ToString() != "")
+            if (dr.Read() && dr.GetValue(0).ToString() != "")
             {
                 strServiceCode = dr.GetValue(0).ToString();
 
             }
+            dr.Close();
             return strServiceCode;
         }
         public string GetServiceDesc(string intService_Id)
@@ -646,12 +648,12 @@ namespace PROPIPE_STDLINKCODE
             IDataReader drService = MyTest.GetDataReader(gcnMASTER_Client, Service_QRy);
             if (drService != null)
             {
-                drService.Read();
-                if (drService.GetValue(0).ToString() != "")
+                if (drService.Read() && drService.GetValue(0).ToString() != "")
                 {
                     strServiceDesc = drService.GetValue(0).ToString();
 
                 }
+                drService.Close();
             }
             return strServiceDesc;
         }
@@ -664,8 +666,7 @@ namespace PROPIPE_STDLINKCODE
             IDataReader drInsl = MyTest.GetDataReader(gcnMASTER, Insl_QRy);
             if (drInsl != null)
             {
-                drInsl.Read();
-                if (drInsl.GetValue(0).ToString() != "")
+                if (drInsl.Read() && drInsl.GetValue(0).ToString() != "")
                 {
                     Insl_Id = Convert.ToInt32(drInsl.GetValue(0).ToString());
 
@@ -682,12 +683,12 @@ namespace PROPIPE_STDLINKCODE
             IDataReader dr = MyTest.GetDataReader(gcnMASTER, strInsl_Code_Qry);
 
 
-            dr.Read();
-            if (dr.GetValue(0).ToString() != "")
+            if (dr.Read() && dr.GetValue(0).ToString() != "")
             {
                 strInsltCode = dr.GetValue(0).ToString();
 
             }
+            dr.Close();
             return strInsltCode;
         }
         //!=====================================================
@@ -699,8 +700,7 @@ namespace PROPIPE_STDLINKCODE
             IDataReader dr1 = MyTest.GetDataReader(gcnMASTER, Line_Prp_QRy);
             if (dr1 != null)
             {
-                dr1.Read();
-                if (dr1.GetValue(0).ToString() != "")
+                if (dr1.Read() && dr1.GetValue(0).ToString() != "")
                 {
                     Line_prp_Id = Convert.ToInt32(dr1.GetValue(0).ToString());
 
@@ -718,12 +718,12 @@ namespace PROPIPE_STDLINKCODE
             IDataReader dr2 = MyTest.GetDataReader(gcnMASTER, strLinePrpDesc_Qry);
 
 
-            dr2.Read();
-            if (dr2.GetValue(0).ToString() != "")
+            if (dr2.Read() && dr2.GetValue(0).ToString() != "")
             {
                 strLinePrpDesc = dr2.GetValue(0).ToString();
 
             }
+            dr2.Close();
             return strLinePrpDesc;
         }
 
@@ -736,8 +736,7 @@ namespace PROPIPE_STDLINKCODE
             IDataReader dr3 = MyTest.GetDataReader(gcnMASTER, Br_type_QRy);
             if (dr3 != null)
             {
-                dr3.Read();
-                if (dr3.GetValue(0).ToString() != "")
+                if (dr3.Read() && dr3.GetValue(0).ToString() != "")
                 {
                     Br_type_Id = Convert.ToInt32(dr3.GetValue(0).ToString());
 
@@ -756,12 +755,12 @@ namespace PROPIPE_STDLINKCODE
             IDataReader dr4 = MyTest.GetDataReader(gcnMASTER, strBranchTypecode_Qry);
 
 
-            dr4.Read();
-            if (dr4.GetValue(0).ToString() != "")
+            if (dr4.Read() && dr4.GetValue(0).ToString() != "")
             {
                 strBrCode = dr4.GetValue(0).ToString();
 
             }
+            dr4.Close();
             return strBrCode;
         }
         //!=====================================================
@@ -774,8 +773,7 @@ namespace PROPIPE_STDLINKCODE
             IDataReader myReaderclassId = MyTest.GetDataReader(gcnPROJECT, strQry);
             if (myReaderclassId != null)
             {
-                myReaderclassId.Read();
-                if (myReaderclassId.GetValue(0).ToString() != "")
+                if (myReaderclassId.Read() && myReaderclassId.GetValue(0).ToString() != "")
                 {
                     int_Class_ID = Convert.ToInt32(myReaderclassId.GetValue(0).ToString());
                 }
