@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.Common;
 using System.Linq;
 using System.Reflection;
@@ -78,6 +79,23 @@ namespace ProHE.Tests
         private static string[] ChildTexts(TreeView tree, string key)
         {
             return tree.Nodes.Find(key, true).Single().Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+        }
+
+        /// <summary>
+        /// Copies the first unit of the first project into the current project under the given
+        /// tag, as the Copy dialog does, giving back the messages shown.
+        /// </summary>
+        private static List<string> CopyFirstUnitOfFirstProject(mdiMain main, string tag)
+        {
+            frmCopyProject copy = new frmCopyProject();
+            main.adjustFrm(main, copy);
+            // What its Load does; a hidden main window raises no Load for its pages.
+            copy.FillCombo();
+            Field<ComboBox>(copy, "cmbSrcProject").SelectedIndex = 0;
+            Field<ComboBox>(copy, "cmbSrcEquip").SelectedIndex = 0;
+            Field<TextBox>(copy, "txtNewEquip").Text = tag;
+            MethodInfo click = typeof(frmCopyProject).GetMethod("btnCopy_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+            return MessageBoxes.Dismissed(() => click.Invoke(copy, new object[] { null, EventArgs.Empty }));
         }
 
         [Fact]
@@ -162,16 +180,7 @@ namespace ProHE.Tests
 
             using (mdiMain main = new mdiMain())
             {
-                frmCopyProject copy = new frmCopyProject();
-                main.adjustFrm(main, copy);
-                // What its Load does; a hidden main window raises no Load for its pages.
-                copy.FillCombo();
-                Field<ComboBox>(copy, "cmbSrcProject").SelectedIndex = 0;
-                Field<ComboBox>(copy, "cmbSrcEquip").SelectedIndex = 0;
-                Field<TextBox>(copy, "txtNewEquip").Text = "UF-9";
-                MethodInfo click = typeof(frmCopyProject).GetMethod("btnCopy_Click", BindingFlags.NonPublic | BindingFlags.Instance);
-
-                var shown = MessageBoxes.Dismissed(() => click.Invoke(copy, new object[] { null, EventArgs.Empty }));
+                var shown = CopyFirstUnitOfFirstProject(main, "UF-9");
 
                 Assert.Equal(new[] { "Successfully Copied..." }, shown);
                 Assert.Equal("2|2|Skid UF-1", PROPIPE_STDLINKCODE.MyTest.GetRecordString(Program.p_objCon_Project,
@@ -197,15 +206,7 @@ namespace ProHE.Tests
 
             using (mdiMain main = new mdiMain())
             {
-                frmCopyProject copy = new frmCopyProject();
-                main.adjustFrm(main, copy);
-                copy.FillCombo();
-                Field<ComboBox>(copy, "cmbSrcProject").SelectedIndex = 0;
-                Field<ComboBox>(copy, "cmbSrcEquip").SelectedIndex = 0;
-                Field<TextBox>(copy, "txtNewEquip").Text = "UF-9";
-                MethodInfo click = typeof(frmCopyProject).GetMethod("btnCopy_Click", BindingFlags.NonPublic | BindingFlags.Instance);
-
-                MessageBoxes.Dismissed(() => click.Invoke(copy, new object[] { null, EventArgs.Empty }));
+                CopyFirstUnitOfFirstProject(main, "UF-9");
 
                 Assert.Equal(0, Count("tblProject_UF_MainDetails", "int_EquipId = 2"));
                 Assert.Equal(1, Count("tblProject_UF_MainDetails", "intProjectID = 2 AND int_EquipId = 3"));

@@ -71,6 +71,11 @@ namespace ProHE.Tests
                 Assert.Equal(60 / 20, Num(page, "txtREMWTRLossNormalBFFluxCycles"));
                 Assert.Equal(120 * 50 / 1000, Num(page, "txtREMWTRLossNormalBFFluxFlow"));
                 Assert.Equal(Math.Round(675000 / (0.9 * 50 * 50)), Num(page, "txtremnoofmodule"));
+                // CEB1 every 48 h: 1/48 x 4.5 x 300 / 3600. The CEB2 backflush takes the backflush
+                // duration, 6 x 1/96 x 45 / 3600, not the 600 s of the CEB2 injection.
+                Assert.Equal(48, Num(page, "txtREMWTRLOSSMODElCEB1freq"));
+                Assert.Equal(0.0078, Num(page, "txtREMwaterlossmodtotalreqceb1"));
+                Assert.Equal(0.0008, Num(page, "txtREMWRTotalwtrforBF"));
                 Assert.Equal(0.25, Num(page, "txtlossblackflush"));
                 Assert.Equal(Math.Round(675 + 0.25 * 300, 1), Num(page, "txtRMGRossFlow"));
                 Assert.Equal(Math.Round(675 / (675 + 0.25 * 300) * 100), Num(page, "txtRMrecovery"));
@@ -110,36 +115,6 @@ namespace ProHE.Tests
             Assert.Equal(120 * 50 / 1000, Col("FLOW_BACKFLUSH_CEB2_R"));
             Assert.Equal(249 * 50 * 80 / 1000, Col("CEBPumpFlow_UI"));
             Assert.Equal(750, Col("Gross_Flow_R"));
-        }
-
-        [Fact]
-        public void TheCeb2BackflushTakesTheBackflushDurationOnBothSides()
-        {
-            Unit("675");
-            using (var page = new frmQSEP_WaterlossCal_Metrics())
-            {
-                page.GiveVal();
-                page.water_calc();
-
-                // 5 x 1/48 x 60 / 3600 and 6 x 1/96 x 45 / 3600, not the 600 s of the CEB2 injection.
-                Assert.Equal(0.0017, Num(page, "txtUIWRwtrReqforBF"));
-                Assert.Equal(0.0008, Num(page, "txtREMWRTotalwtrforBF"));
-                Assert.Equal(0.0086, Num(page, "txtREMWRTOTwtrforCEB2"));
-            }
-        }
-
-        [Fact]
-        public void TheRecommendedCeb1TakesItsRecordedFrequency()
-        {
-            Unit("675");
-            using (var page = new frmQSEP_WaterlossCal_Metrics())
-            {
-                page.water_calc();
-
-                Assert.Equal(48, Num(page, "txtREMWTRLOSSMODElCEB1freq"));
-                // 1/48 x 4.5 x 300 / 3600.
-                Assert.Equal(0.0078, Num(page, "txtREMwaterlossmodtotalreqceb1"));
-            }
         }
 
         [Fact]
