@@ -7,8 +7,7 @@ namespace ProHE
 	{
 		public void GiveVal()
 		{
-			string strQry = "";
-			strQry = "SELECT * FROM tblProject_UF_MainDetails WHERE intProjectID =" + Program.p_intprojID + " And int_EquipId = " + Program.p_intCurrEquipID;
+			string strQry = "SELECT * FROM tblProject_UF_MainDetails WHERE intProjectID =" + Program.p_intprojID + " And int_EquipId = " + Program.p_intCurrEquipID;
 			using (System.Data.Common.DbDataReader Dr = Program.Dr_lvw = PROPIPE_STDLINKCODE.MyTest.GetDataReader_old(Program.p_objCon_Project, strQry))
 			{
 				while(Program.Dr_lvw.Read())
@@ -20,8 +19,7 @@ namespace ProHE
 						if((Program.Dr_lvw["BackFlush_Membrane_Flux"].ToString()) != null)
 							txtUIWTRLossNormalBFFlux.Text = (Program.Dr_lvw["BackFlush_Membrane_Flux"].ToString());
 						string strUIWTRLossNormalBFFlux = txtUIWTRLossNormalBFFlux.Text;
-						string df1 = strUIWTRLossNormalBFFlux.ToString();
-						double dblUIWTRLossNormalBFFlux = System.Convert.ToDouble(df1);
+						double dblUIWTRLossNormalBFFlux = System.Convert.ToDouble(strUIWTRLossNormalBFFlux);
 						txtUIWTRLossNormalBFFlux.Text = System.Math.Round(dblUIWTRLossNormalBFFlux, 2).ToString();
 						
 						if((Program.Dr_lvw["Duration_Back_Flush"].ToString()) != null)
@@ -35,29 +33,25 @@ namespace ProHE
 						if((Program.Dr_lvw["Frequency_Back_Flush"].ToString()) != null)
 							txtUIWTRLossNormalBFFluxCycles.Text = (Program.Dr_lvw["Frequency_Back_Flush"].ToString());
 						string strUIWTRLossNormalBFFluxCycles = txtUIWTRLossNormalBFFluxCycles.Text;
-						string strChng = strUIWTRLossNormalBFFluxCycles.ToString();
-						double dblChng = System.Convert.ToDouble(strChng);
+						double dblBFFreq = System.Convert.ToDouble(strUIWTRLossNormalBFFluxCycles);
 						// The field shown as cycles is 60 divided by the backflush frequency. With
 						// a frequency of 30, that gives 2 cycles. A zero frequency makes this
 						// infinite instead of throwing an error, because the division is done in
 						// double.
-						double dblCal = (double) (60 / dblChng);
-						txtUIWTRLossNormalBFFluxCycles.Text = System.Math.Round(dblCal, 2).ToString();
+						double dblBFCycles = 60 / dblBFFreq;
+						txtUIWTRLossNormalBFFluxCycles.Text = System.Math.Round(dblBFCycles, 2).ToString();
 						
 						string strUIWTRLossNormalBFFluxCyclesfinal = txtUIWTRLossNormalBFFluxCycles.Text;
-						double dblCal1;
 						mem = (Program.Dr_lvw["mem"].ToString());
-						dblCal1 = dblUIWTRLossNormalBFFlux * System.Convert.ToDouble(mem);
-						double dblCal2 = (double) (dblCal1 / 1000);
-						txtUIWTRLossNormalBFFluxFlow.Text = System.Math.Round(dblCal2, 2).ToString();
+						double dblBFFlow = dblUIWTRLossNormalBFFlux * System.Convert.ToDouble(mem) / 1000;
+						txtUIWTRLossNormalBFFluxFlow.Text = System.Math.Round(dblBFFlow, 2).ToString();
 						string strUIWTRLossNormalBFFluxFlowfinal = txtUIWTRLossNormalBFFluxFlow.Text;
 						// Backflush water is flow times cycles times duration in seconds, divided
 						// by 3600. These inputs are read back from the rounded text boxes, so the
 						// result carries the display rounding. Example: 1.5 flow, 2 cycles and 60
 						// s give 0.05.
-						double dblCal3 = (double) (System.Convert.ToDouble(strUIWTRLossNormalBFFluxFlowfinal) * System.Convert.ToDouble(strUIWTRLossNormalBFFluxCyclesfinal) * System.Convert.ToDouble(strUIWTRLossNormalBFFluxDuration));
-						double dblCal4 = (double) (dblCal3 / 3600);
-						txtUIWTRLossNormalBFFluxwtrrequirement.Text = System.Math.Round(dblCal4, 3).ToString();
+						double dblBFWater = System.Convert.ToDouble(strUIWTRLossNormalBFFluxFlowfinal) * System.Convert.ToDouble(strUIWTRLossNormalBFFluxCyclesfinal) * System.Convert.ToDouble(strUIWTRLossNormalBFFluxDuration) / 3600;
+						txtUIWTRLossNormalBFFluxwtrrequirement.Text = System.Math.Round(dblBFWater, 3).ToString();
 						
 						if((Program.Dr_lvw["CEB_1_Hypo_Caustic_Membrane_Flux"].ToString()) != null)
 							txtCEB1flux.Text = (Program.Dr_lvw["CEB_1_Hypo_Caustic_Membrane_Flux"].ToString());
@@ -73,20 +67,18 @@ namespace ProHE
 						string strUIWTRLOSSMODElCEB1freq = txtUIWTRLOSSMODElCEB1freq.Text;
 						// A CEB frequency turns into cycles as its reciprocal. With a frequency of
 						// 4, that gives 0.25 cycles. CEB2 and CEB3 below follow the same pattern.
-						double dblUIWTRLOSSMODElCEB1freq = (double) (1 / (System.Convert.ToDouble(strUIWTRLOSSMODElCEB1freq)));
-						txtUIwatermodulecycle.Text = System.Math.Round(dblUIWTRLOSSMODElCEB1freq, 3).ToString();
+						double dblCEB1Cycles = 1 / (System.Convert.ToDouble(strUIWTRLOSSMODElCEB1freq));
+						txtUIwatermodulecycle.Text = System.Math.Round(dblCEB1Cycles, 3).ToString();
 						
-						double dblCal5 = (double) (System.Convert.ToDouble(strCEB1flux)) * (System.Convert.ToDouble(mem));
-						double dblCal6 = (double) (dblCal5 / 1000);
-						txtUIWtrLossmodCeb1flow.Text = System.Math.Round(dblCal6, 3).ToString();
+						double dblCEB1Flow = (System.Convert.ToDouble(strCEB1flux)) * (System.Convert.ToDouble(mem)) / 1000;
+						txtUIWtrLossmodCeb1flow.Text = System.Math.Round(dblCEB1Flow, 3).ToString();
 						
 						string strUIdurationCEB1 = txtUIdurationCEB1.Text;
 						// The CEB1 chemical injection water uses the unrounded flow and cycle
-						// values. The companion backflush for CEB1 is added at line 101 to give
-						// the CEB1 total.
-						double dblCal7 = (double) (((dblUIWTRLOSSMODElCEB1freq) * (dblCal6)) * (System.Convert.ToDouble(strUIdurationCEB1)));
-						double dblCal8 = (double) (dblCal7 / 3600);
-						txtUIwaterlossmodtotalreqceb1.Text = System.Math.Round(dblCal8, 4).ToString();
+						// values. The companion backflush for CEB1 is added below to give the CEB1
+						// total.
+						double dblCEB1Water = dblCEB1Cycles * dblCEB1Flow * (System.Convert.ToDouble(strUIdurationCEB1)) / 3600;
+						txtUIwaterlossmodtotalreqceb1.Text = System.Math.Round(dblCEB1Water, 4).ToString();
 						
 						if((Program.Dr_lvw["Duration_Back_Flush"].ToString()) != null)
 							txtUIWtLossCEB1ReqDurationBF.Text = (Program.Dr_lvw["Duration_Back_Flush"].ToString());
@@ -97,22 +89,20 @@ namespace ProHE
 						string strUIWtLossCEB1ReqFrequencyBF = txtUIWtLossCEB1ReqFrequencyBF.Text;
 						// This recomputes the same reciprocal of the CEB1 frequency for the
 						// backflush that goes with the CEB.
-						double dblReq = (double) (1 / (System.Convert.ToDouble(strUIWtLossCEB1ReqFrequencyBF)));
-						txtUIWtLossCEB1ReqCyclesBF.Text = System.Math.Round(dblReq, 2).ToString();
+						double dblCEB1BFCycles = 1 / (System.Convert.ToDouble(strUIWtLossCEB1ReqFrequencyBF));
+						txtUIWtLossCEB1ReqCyclesBF.Text = System.Math.Round(dblCEB1BFCycles, 2).ToString();
 
 						if((Program.Dr_lvw["BackFlush_Membrane_Flux"].ToString()) != null)
 							txtUIWtLossCEB1ReqFluxBF.Text = (Program.Dr_lvw["BackFlush_Membrane_Flux"].ToString());
 						string strUIWtLossCEB1ReqFluxBF = txtUIWtLossCEB1ReqFluxBF.Text;
-						double dblCal9 = (double) ((System.Convert.ToDouble(strUIWtLossCEB1ReqFluxBF))*(System.Convert.ToDouble(mem)));
-						double dblCal10 = (double) (dblCal9 / 1000);
-						txtUIWtLossCEB1ReqFlowBF.Text = System.Math.Round(dblCal10, 2).ToString();
+						double dblCEB1BFFlow = (System.Convert.ToDouble(strUIWtLossCEB1ReqFluxBF))*(System.Convert.ToDouble(mem)) / 1000;
+						txtUIWtLossCEB1ReqFlowBF.Text = System.Math.Round(dblCEB1BFFlow, 2).ToString();
 						
-						double dblCal11 = (double) ((dblCal10 * dblReq) * (System.Convert.ToDouble(strUIWtLossCEB1ReqDurationBF)));
-						double dblCal12 = (double) (dblCal11 / 3600);
-						txtUIWtLossCEB1ReqBFReq.Text = System.Math.Round(dblCal12, 4).ToString();
+						double dblCEB1BFWater = dblCEB1BFFlow * dblCEB1BFCycles * (System.Convert.ToDouble(strUIWtLossCEB1ReqDurationBF)) / 3600;
+						txtUIWtLossCEB1ReqBFReq.Text = System.Math.Round(dblCEB1BFWater, 4).ToString();
 						
-						double dblCal13 = (double) ((System.Convert.ToDouble(dblCal12)) + (System.Convert.ToDouble(dblCal8)));
-						txtUIWtLossCEB1ReqToatalwtrreq.Text = System.Math.Round(dblCal13, 4).ToString();
+						double dblCEB1Total = dblCEB1BFWater + dblCEB1Water;
+						txtUIWtLossCEB1ReqToatalwtrreq.Text = System.Math.Round(dblCEB1Total, 4).ToString();
 						
 						if((Program.Dr_lvw["CEB_2_NaOH_Membrane_Flux"].ToString()) != null)
 							txtUIwaterlossCEB2Flux.Text = (Program.Dr_lvw["CEB_2_NaOH_Membrane_Flux"].ToString());
@@ -127,24 +117,19 @@ namespace ProHE
 						if((Program.Dr_lvw["Frequency_CEB_2"].ToString()) != null)
 							txtUIwaterlossCEB2Freq.Text = (Program.Dr_lvw["Frequency_CEB_2"].ToString());
 						string strUIwaterlossCEB2Freq = txtUIwaterlossCEB2Freq.Text;
-						double dblUIwaterlossCEB2Freq = (double) (1 / (System.Convert.ToDouble(strUIwaterlossCEB2Freq)));
-						txtUIwaterlossCEB2cycle.Text = System.Math.Round(dblUIwaterlossCEB2Freq, 3).ToString();
+						double dblCEB2Cycles = 1 / (System.Convert.ToDouble(strUIwaterlossCEB2Freq));
+						txtUIwaterlossCEB2cycle.Text = System.Math.Round(dblCEB2Cycles, 3).ToString();
 						
-						double dblCal14 = (double) (System.Convert.ToDouble(strUIwaterlossCEB2Flux) * (System.Convert.ToDouble(mem)));
-						double dblCal15 = (double) (dblCal14 / 1000);
-						txtUIwaterlossCEB2Flow.Text = System.Math.Round(dblCal15, 2).ToString();
+						double dblCEB2Flow = System.Convert.ToDouble(strUIwaterlossCEB2Flux) * (System.Convert.ToDouble(mem)) / 1000;
+						txtUIwaterlossCEB2Flow.Text = System.Math.Round(dblCEB2Flow, 2).ToString();
 						
 						// Unlike CEB1, the CEB2 flow and cycles are parsed back from the displayed
 						// text. This means the 2 and 3 decimal place rounding feeds into the
 						// result.
-						string dblCal16 = (txtUIwaterlossCEB2Flow.Text);
-						double dblCal17 = System.Convert.ToDouble(dblCal16);
-						string dblCal18 = (txtUIwaterlossCEB2cycle.Text);
-						double dblCal19 = System.Convert.ToDouble(dblCal18);
-						string dblCal20 = (txtUIwaterlossCEB2Duration.Text);
-						double dblCal21 = (double) (((dblCal19) * (dblCal17)) * (System.Convert.ToDouble(dblCal20)));
-						double dblCal22 = (double) (dblCal21 / 3600);
-						txtUIwaterlossCEB2WtrReq.Text = System.Math.Round(dblCal22, 4).ToString();
+						double dblCEB2ShownFlow = System.Convert.ToDouble(txtUIwaterlossCEB2Flow.Text);
+						double dblCEB2ShownCycles = System.Convert.ToDouble(txtUIwaterlossCEB2cycle.Text);
+						double dblCEB2Water = dblCEB2ShownCycles * dblCEB2ShownFlow * (System.Convert.ToDouble(txtUIwaterlossCEB2Duration.Text)) / 3600;
+						txtUIwaterlossCEB2WtrReq.Text = System.Math.Round(dblCEB2Water, 4).ToString();
 						
 						if((Program.Dr_lvw["Duration_Back_Flush"].ToString()) != null)
 							txtUIWRDurBF.Text = (Program.Dr_lvw["Duration_Back_Flush"].ToString());
@@ -152,24 +137,22 @@ namespace ProHE
 						if((Program.Dr_lvw["Frequency_CEB_2"].ToString()) != null)
 							txtUIWRFreqBF.Text = (Program.Dr_lvw["Frequency_CEB_2"].ToString());
 						string strUIWRFreqBF = txtUIWRFreqBF.Text;
-						double dblUIWRFreqBF = (double) (1 / (System.Convert.ToDouble(strUIWRFreqBF)));
-						txtUIWRCycleBF.Text = System.Math.Round(dblUIWRFreqBF, 3).ToString();
+						double dblCEB2BFCycles = 1 / (System.Convert.ToDouble(strUIWRFreqBF));
+						txtUIWRCycleBF.Text = System.Math.Round(dblCEB2BFCycles, 3).ToString();
 						
 						if((Program.Dr_lvw["BackFlush_Membrane_Flux"].ToString()) != null)
 							txtUIWRFluxBF.Text = (Program.Dr_lvw["BackFlush_Membrane_Flux"].ToString());
 						string strUIWRFluxBF = txtUIWRFluxBF.Text;
-						double dblUIWRFluxBF = (double) ((System.Convert.ToDouble(strUIWRFluxBF))*(System.Convert.ToDouble(mem)));
-						double dblUIWRFluxBF1 = (double) (dblUIWRFluxBF / 1000);
-						txtUIWRWtrReqFluxBF.Text = System.Math.Round(dblUIWRFluxBF1, 2).ToString();
+						double dblCEB2BFFlow = (System.Convert.ToDouble(strUIWRFluxBF))*(System.Convert.ToDouble(mem)) / 1000;
+						txtUIWRWtrReqFluxBF.Text = System.Math.Round(dblCEB2BFFlow, 2).ToString();
 						
 						// The duration here is the backflush duration shown in txtUIWRDurBF, as for
 						// the CEB1 and CEB3 backflushes.
-						double dblUIWRFluxBF2 = (double) ((dblUIWRFluxBF1 * dblUIWRFreqBF) * (System.Convert.ToDouble(txtUIWRDurBF.Text)));
-						double dblUIWRFluxBF3 = (double) (dblUIWRFluxBF2 / 3600);
-						txtUIWRwtrReqforBF.Text = System.Math.Round(dblUIWRFluxBF3, 4).ToString();
+						double dblCEB2BFWater = dblCEB2BFFlow * dblCEB2BFCycles * (System.Convert.ToDouble(txtUIWRDurBF.Text)) / 3600;
+						txtUIWRwtrReqforBF.Text = System.Math.Round(dblCEB2BFWater, 4).ToString();
 						
-						double dblCal23 = (double) ((System.Convert.ToDouble(dblUIWRFluxBF3)) + (System.Convert.ToDouble(dblCal22)));
-						txtUIWRTOTwtrforCEB2.Text = System.Math.Round(dblCal23, 4).ToString();
+						double dblCEB2Total = dblCEB2BFWater + dblCEB2Water;
+						txtUIWRTOTwtrforCEB2.Text = System.Math.Round(dblCEB2Total, 4).ToString();
 						
 						if((Program.Dr_lvw["CEB_3_Acid_Membrane_Flux"].ToString()) != null)
 							txtUICEB3Flux.Text = (Program.Dr_lvw["CEB_3_Acid_Membrane_Flux"].ToString());
@@ -183,17 +166,15 @@ namespace ProHE
 						if((Program.Dr_lvw["Frequency_CEB_3"].ToString()) != null)
 							txtUICEB3Freq.Text = (Program.Dr_lvw["Frequency_CEB_3"].ToString());
 						string strUICEB3Freq = txtUICEB3Freq.Text;
-						double dblUICEB3Freq = (double) (1 / (System.Convert.ToDouble(strUICEB3Freq)));
-						txtUICeb3Cycle.Text = System.Math.Round(dblUICEB3Freq, 3).ToString();
+						double dblCEB3Cycles = 1 / (System.Convert.ToDouble(strUICEB3Freq));
+						txtUICeb3Cycle.Text = System.Math.Round(dblCEB3Cycles, 3).ToString();
 						
-						double dblUICEB3Freq1 = (double) (System.Convert.ToDouble(strUICEB3Flux) * (System.Convert.ToDouble(mem)));
-						double dblUICEB3Freq2 = (double) (dblUICEB3Freq1 / 1000);
-						txtUICeb3Flow.Text = System.Math.Round(dblUICEB3Freq2, 2).ToString();
+						double dblCEB3Flow = System.Convert.ToDouble(strUICEB3Flux) * (System.Convert.ToDouble(mem)) / 1000;
+						txtUICeb3Flow.Text = System.Math.Round(dblCEB3Flow, 2).ToString();
 						
 						string strUICEB3dur = txtUICEB3dur.Text;
-						double dblUICEB3dur = (double) (((dblUICEB3Freq) * (dblUICEB3Freq2)) * (System.Convert.ToDouble(strUICEB3dur)));
-						double dblUICEB3dur1 = (double) (dblUICEB3dur / 3600);
-						txtUICEB3wtrreq.Text = System.Math.Round(dblUICEB3dur1, 4).ToString();
+						double dblCEB3Water = dblCEB3Cycles * dblCEB3Flow * (System.Convert.ToDouble(strUICEB3dur)) / 3600;
+						txtUICEB3wtrreq.Text = System.Math.Round(dblCEB3Water, 4).ToString();
 						
 						if((Program.Dr_lvw["Duration_Back_Flush"].ToString()) != null)
 							txtUIWtrREQforCEB3durBF.Text = (Program.Dr_lvw["Duration_Back_Flush"].ToString());
@@ -201,35 +182,32 @@ namespace ProHE
 						if((Program.Dr_lvw["Frequency_CEB_3"].ToString()) != null)
 							txtUIWtrREQforCEB3freqBF.Text = (Program.Dr_lvw["Frequency_CEB_3"].ToString());
 						string strUIWtrREQforCEB3freqBF = txtUIWtrREQforCEB3freqBF.Text;
-						double dblUIWtrREQforCEB3freqBF = (double) (1 / (System.Convert.ToDouble(strUIWtrREQforCEB3freqBF)));
-						txtUIWtrREQforCEB3CycleBF.Text = System.Math.Round(dblUIWtrREQforCEB3freqBF, 3).ToString();
+						double dblCEB3BFCycles = 1 / (System.Convert.ToDouble(strUIWtrREQforCEB3freqBF));
+						txtUIWtrREQforCEB3CycleBF.Text = System.Math.Round(dblCEB3BFCycles, 3).ToString();
 						
 						if((Program.Dr_lvw["BackFlush_Membrane_Flux"].ToString()) != null)
 							txtUIWtrREQforCEB3FluxBF.Text = (Program.Dr_lvw["BackFlush_Membrane_Flux"].ToString());
 						string strUIWtrREQforCEB3FluxBF = txtUIWtrREQforCEB3FluxBF.Text;
-						double dblUIWtrREQforCEB3FluxBF = (double) ((System.Convert.ToDouble(strUIWtrREQforCEB3FluxBF)) * (System.Convert.ToDouble(mem)));
-						double dblUIWtrREQforCEB3FluxBF1 = (double) (dblUIWtrREQforCEB3FluxBF / 1000);
-						txtUIWtrREQforCEB3FlowBF.Text = System.Math.Round(dblUIWtrREQforCEB3FluxBF1, 2).ToString();
+						double dblCEB3BFFlow = (System.Convert.ToDouble(strUIWtrREQforCEB3FluxBF)) * (System.Convert.ToDouble(mem)) / 1000;
+						txtUIWtrREQforCEB3FlowBF.Text = System.Math.Round(dblCEB3BFFlow, 2).ToString();
 						// The CEB3 backflush uses the normal backflush duration string that was
 						// captured near the top of the loop.
-						double dblWtrREQforCEB3FluxBF2 = (double) ((dblUIWtrREQforCEB3FluxBF1 * dblUIWtrREQforCEB3freqBF) * (System.Convert.ToDouble(strUIWTRLossNormalBFFluxDuration)));
-						double dblWtrREQforCEB3FluxBF3 = (double) (dblWtrREQforCEB3FluxBF2 / 3600);
-						txtUIWtrREQforCEB3wtrreq.Text = System.Math.Round(dblWtrREQforCEB3FluxBF3, 4).ToString();
+						double dblCEB3BFWater = dblCEB3BFFlow * dblCEB3BFCycles * (System.Convert.ToDouble(strUIWTRLossNormalBFFluxDuration)) / 3600;
+						txtUIWtrREQforCEB3wtrreq.Text = System.Math.Round(dblCEB3BFWater, 4).ToString();
 						
-						double dblWtrREQforCEB3 = (double) ((System.Convert.ToDouble(dblWtrREQforCEB3FluxBF3)) + (System.Convert.ToDouble(dblUICEB3dur1)));
-						txtUIWtrREQforCEB3TOTwtrreq.Text = System.Math.Round(dblWtrREQforCEB3, 4).ToString();
+						double dblCEB3Total = dblCEB3BFWater + dblCEB3Water;
+						txtUIWtrREQforCEB3TOTwtrreq.Text = System.Math.Round(dblCEB3Total, 4).ToString();
 						
 						// This is the water per module for the normal backflush plus the three CEB
 						// totals. It is shown both here and as the loss per module used for the
 						// wastewater figures below.
-						TOTwaterReq = dblWtrREQforCEB3 + dblCal23 + dblCal13 + dblCal4;
+						TOTwaterReq = dblCEB3Total + dblCEB2Total + dblCEB1Total + dblBFWater;
 						txtuiwtrlossmod123.Text = System.Math.Round(TOTwaterReq, 4).ToString();
 						
-						string strUIWTRLossNormalBFFluxCycles1 = strUIWTRLossNormalBFFluxFreq.ToString();
 						// The number of forward flushes per day is 1440 minutes divided by the
 						// stored backflush frequency, not by the forward flush frequency. This
 						// value is not rounded before it is displayed.
-						double dblUINoOfFFlush = (double) (1440 / (System.Convert.ToDouble(strUIWTRLossNormalBFFluxCycles1)));
+						double dblUINoOfFFlush = 1440 / (System.Convert.ToDouble(strUIWTRLossNormalBFFluxFreq));
 						txtUINoOfFFlush.Text = (dblUINoOfFFlush).ToString();
 						
 						if((Program.Dr_lvw["Frequency_Forward_Flush"].ToString()) != null)
@@ -244,36 +222,31 @@ namespace ProHE
 						txtmemuserdefinedarea.Text = (memarea).ToString();
 						
 						string strUIUserNetFlowrate = (Program.Dr_lvw["dblNet_Product_Flow"].ToString());
-						string df = strUIUserNetFlowrate;
-						double dblUIUserNetFlowrate = System.Convert.ToDouble(df);
+						double dblUIUserNetFlowrate = System.Convert.ToDouble(strUIUserNetFlowrate);
 						double dblUIUserNetFlowrate1 = dblUIUserNetFlowrate * 1000;
 						string strMemFlux = (Program.Dr_lvw["Service_Membrane_Flux"].ToString());
 						double dblMemFlux = System.Convert.ToDouble(strMemFlux);
-						double dblMemFlux1 = dblMemFlux;
 						// Modules needed is the net flow in m3/h times 1000, divided by 0.9 times
 						// the area per module times the service flux. Example: 100 m3/h at 60 flux
 						// and 50 area gives 100000 / 2700, about 37.04, which rounds to 37
 						// modules.
-						double dblMemFlux2 = 0.9 * memarea * dblMemFlux1;
-						FinalCalNOofModule = System.Math.Round(dblUIUserNetFlowrate1 / dblMemFlux2);
+						double dblModuleCapacity = 0.9 * memarea * dblMemFlux;
+						FinalCalNOofModule = System.Math.Round(dblUIUserNetFlowrate1 / dblModuleCapacity);
 
 						// A small net flow can round to zero modules, and later lines divide by
 						// the module count, so at least one module is kept.
 						if(FinalCalNOofModule == 0)
 							FinalCalNOofModule = 1;
 							
-						int FinalCalNOofModule1 = 0;
 						int trainno = 1;
-						double trainnodivision = 0;
 
-						FinalCalNOofModule1 = System.Convert.ToInt32(FinalCalNOofModule);
+						int FinalCalNOofModule1 = System.Convert.ToInt32(FinalCalNOofModule);
 						// Caps each train at 120 modules: the train count rises one at a time and
 						// the per-train module count is recomputed from the rounded total until it
 						// fits. Example: 250 modules gives 3 trains of 83.
 						while (FinalCalNOofModule1 > 120)
 						{
 							trainno++;
-							trainnodivision = (double) (dblUIUserNetFlowrate1 / trainno);
 							FinalCalNOofModule1 = System.Convert.ToInt32(System.Math.Round(FinalCalNOofModule / trainno));
 						}
 
@@ -286,11 +259,10 @@ namespace ProHE
 						
 						txtUILossBFCEB123.Text = (System.Math.Round(TOTwaterReq, 4)).ToString();
 						string strUILossBFCEB123 = txtUILossBFCEB123.Text;
-						string strUILossBFCEB1231 = strUILossBFCEB123.ToString();
 
 						// Total loss is the loss per module times the module count. Gross feed is
 						// the net flow plus this loss.
-						double dblUILossBFCEB123 = System.Convert.ToDouble(strUILossBFCEB1231) * FinalCalNOofModule;
+						double dblUILossBFCEB123 = System.Convert.ToDouble(strUILossBFCEB123) * FinalCalNOofModule;
 						txtUIwasteWatrfmprod.Text = System.Math.Round(dblUILossBFCEB123, 2).ToString();
 						GrossRate = dblUIUserNetFlowrate + dblUILossBFCEB123;
 						
@@ -299,28 +271,26 @@ namespace ProHE
 						txtUIFFbyusingfeedpumpsFlow.Text = System.Math.Round(GrossRate, 2).ToString();
 						
 						
-						string ff = Program.Dr_lvw["Duration_Forward_Flush"].ToString();
-						double df2 = System.Convert.ToDouble(ff);
-						double dblUIUserMaxFluxvalue1 = df2;
+						double dblFFDuration = System.Convert.ToDouble(Program.Dr_lvw["Duration_Forward_Flush"].ToString());
 						// Forward flush waste is the duration in seconds times the gross flow
 						// divided by 3600. Example: 30 s at 120 m3/h gives 1.0.
-						double dblUIUserMaxFluxvalue2 = dblUIUserMaxFluxvalue1 * GrossRate/3600;
-						txtUIFeedFlowwastduetoFF.Text = System.Math.Round(dblUIUserMaxFluxvalue2, 2).ToString();
+						double dblFFWaste = dblFFDuration * GrossRate/3600;
+						txtUIFeedFlowwastduetoFF.Text = System.Math.Round(dblFFWaste, 2).ToString();
 						
-						waterwatepermodule = dblUIUserMaxFluxvalue2 / FinalCalNOofModule;
+						waterwatepermodule = dblFFWaste / FinalCalNOofModule;
 						txtUIFFWtrWastMod.Text = System.Math.Round(waterwatepermodule, 3).ToString();
 						
 						// Actual flux is the gross flow times 1000, divided by the total membrane
 						// area, which is modules times area per module.
-						double dblCalMemflux = (double) ((GrossRate*1000) / ((FinalCalNOofModule) * memarea));
+						double dblCalMemflux = ((GrossRate*1000) / ((FinalCalNOofModule) * memarea));
 						txtUIactualmemflux.Text = System.Math.Round(dblCalMemflux, 2).ToString();
 						
 						txtUInetperflowrate.Text = (dblUIUserNetFlowrate).ToString();
 						
 						// Recovery is net over gross as a whole percent. Example: 100 over 105
 						// gives 95.
-						double dblcal2 = (double) ((dblUIUserNetFlowrate / GrossRate) * 100);
-						txtUIrec.Text = System.Math.Round(dblcal2, 0).ToString();
+						double dblRecovery = (dblUIUserNetFlowrate / GrossRate) * 100;
+						txtUIrec.Text = System.Math.Round(dblRecovery, 0).ToString();
 						
 						// The train field shows the trains the loop above split the modules into.
 						// The total module count uses a factor of 1, as FinalCalNOofModule already
@@ -331,10 +301,10 @@ namespace ProHE
 						txtUItotalnomodl.Text = System.Math.Round(dblTotalmodule , 2).ToString();
 						
 						txtWaterFF.Text = System.Math.Round(waterwatepermodule, 2).ToString();
-						double dblCalTotalwat = (double) (waterwatepermodule + System.Convert.ToDouble(strUILossBFCEB123));
+						double dblCalTotalwat = (waterwatepermodule + System.Convert.ToDouble(strUILossBFCEB123));
 						txtUItotalwaste.Text = System.Math.Round(dblCalTotalwat, 2).ToString();
 						
-						double dblTotalwat = (double) (dblCalTotalwat * FinalCalNOofModule);
+						double dblTotalwat = (dblCalTotalwat * FinalCalNOofModule);
 						txtUITolwastewater.Text = System.Math.Round(dblTotalwat, 2).ToString();
 						
 						string strBPF = Program.Dr_lvw["BackFlush_Membrane_Flux"].ToString();
@@ -348,8 +318,7 @@ namespace ProHE
 						double dblCEBPF1 = ( ((FinalCalNOofModule) * memarea) * dblCEBPF / (1000));
 						txtUICEBPF.Text = System.Math.Round(dblCEBPF1, 2).ToString();
 						
-						string txtCEBPF1 = txtUICEBPF.Text;
-						cebpf1 = System.Convert.ToDouble(txtCEBPF1);
+						cebpf1 = System.Convert.ToDouble(txtUICEBPF.Text);
 					}
 				}
 			}
