@@ -108,8 +108,6 @@ namespace PROPIPE_STDLINKCODE
         //!===================================================================
         public void setConnection()
         {
-            ConnectionStringSettingsCollection settings = ConfigurationManager.ConnectionStrings;
-
             string DBName = "Master_GARRINIXConnectionString";
 
             gcnMASTER_Client = CreateDbConnection(DBName);
@@ -157,7 +155,7 @@ namespace PROPIPE_STDLINKCODE
 
         public static string GetConstring(string dbName)
         {
-            string ReturnString = string.Empty.ToString();
+            string ReturnString = string.Empty;
             ConnectionStringSettings CS1 = ConfigurationManager.ConnectionStrings[dbName];
 
             if (!((CS1 == null) || (CS1.ConnectionString == null)))
@@ -171,12 +169,12 @@ namespace PROPIPE_STDLINKCODE
 
         public static string GetProviderName(string dbName)
         {
-            string ReturnString = string.Empty.ToString();
+            string ReturnString = string.Empty;
             ConnectionStringSettings CS1 = ConfigurationManager.ConnectionStrings[dbName];
 
             if (!((CS1 == null) || (CS1.ConnectionString == null)))
             {
-                ReturnString = CS1.ProviderName.ToString();
+                ReturnString = CS1.ProviderName;
             }
 
             return ReturnString;
@@ -200,7 +198,7 @@ namespace PROPIPE_STDLINKCODE
         private void MessageError()
         {
 
-            DialogResult Result = System.Windows.Forms.MessageBox.Show("Error 1005:\n\n" + "Database error. Please see your Event Log for more information.", "Error 1005", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            System.Windows.Forms.MessageBox.Show("Error 1005:\n\n" + "Database error. Please see your Event Log for more information.", "Error 1005", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
 
         public string Database
@@ -312,20 +310,20 @@ namespace PROPIPE_STDLINKCODE
 
             string BaseMaterialId = MyTest.GetRecordString(gcnMASTER, strQry, "*", "\n");
 
-            int BaseMatableId = 0;
+            int intBaseMatId = 0;
             if (BaseMaterialId == "")
             {
-                BaseMatableId = 0;
+                intBaseMatId = 0;
             }
             else
             {
-                BaseMatableId = Convert.ToInt32(BaseMaterialId);
+                intBaseMatId = Convert.ToInt32(BaseMaterialId);
             }
-            return BaseMatableId;
+            return intBaseMatId;
         }
-        public string GetBasematerial(int GetBasematerialId)
+        public string GetBasematerial(int BaseMatId)
         {
-            string strQry = "select str_S_Base_Material from tbl_Master_Global_Base_Materials where int_S_Base_Mat_ID =" + GetBasematerialId;
+            string strQry = "select str_S_Base_Material from tbl_Master_Global_Base_Materials where int_S_Base_Mat_ID =" + BaseMatId;
 
             string strBasematerial = MyTest.GetRecordString(gcnMASTER, strQry, "*", "\n");
             return strBasematerial;
@@ -340,54 +338,48 @@ namespace PROPIPE_STDLINKCODE
             {
                 RatingId = "0";
             }
-            int RatingableId = Convert.ToInt32(RatingId);
+            int intRatingId = Convert.ToInt32(RatingId);
 
-            return RatingableId;
+            return intRatingId;
         }
-        public string GetRating(int GetRating_Id)
+        public string GetRating(int RatingId)
         {
-            string strQry = "select str_S_Rating_Desc from tbl_Master_Global_Ratings where int_S_Rating_ID =" + GetRating_Id;
-            string strRating = "";
-            strRating = MyTest.GetRecordString(gcnMASTER, strQry, "*", "\n");
+            string strQry = "select str_S_Rating_Desc from tbl_Master_Global_Ratings where int_S_Rating_ID =" + RatingId;
+            string strRating = MyTest.GetRecordString(gcnMASTER, strQry, "*", "\n");
             return strRating;
         }
         //!=====================================================
         public int GetPipeszBaseId(string strPipeBaseVal)
         {
-            string strQry = string.Empty;
-            strQry = "select int_S_Pipe_base_ID from  tbl_Master_Global_Pipe_Bases Where str_S_Pipe_Base_Desc='" + SqlQuote(strPipeBaseVal) + "'";
-            IDataReader myReaderPipeBaseId = null;
-            myReaderPipeBaseId = MyTest.GetDataReader(gcnMASTER, strQry);
+            string strQry = "select int_S_Pipe_base_ID from  tbl_Master_Global_Pipe_Bases Where str_S_Pipe_Base_Desc='" + SqlQuote(strPipeBaseVal) + "'";
+            IDataReader myReaderPipeBaseId = MyTest.GetDataReader(gcnMASTER, strQry);
 
             int PipeBaseId = 0;
             if (myReaderPipeBaseId != null)
             {
                 while (myReaderPipeBaseId.Read())
                 {
-                    string PipeId = myReaderPipeBaseId.GetValue(0).ToString();
-                    PipeBaseId = Convert.ToInt32(PipeId);
+                    PipeBaseId = Convert.ToInt32(myReaderPipeBaseId.GetValue(0).ToString());
                 }
                 myReaderPipeBaseId.Close();
             }
             return PipeBaseId;
         }
-        public string GetPipeszBase(int GetPipeszBaseId)
+        public string GetPipeszBase(int PipeBaseId)
         {
-            string strQry = string.Empty;
-            strQry = "select str_S_Pipe_Base_Desc  from  tbl_Master_Global_Pipe_Bases Where int_S_Pipe_base_ID =" + GetPipeszBaseId;
+            string strQry = "select str_S_Pipe_Base_Desc  from  tbl_Master_Global_Pipe_Bases Where int_S_Pipe_base_ID =" + PipeBaseId;
 
-            IDataReader myPipeSchedlReader = null;
-            myPipeSchedlReader = MyTest.GetDataReader(gcnMASTER, strQry);
-            string PipeSchdlId = "";
-            if (myPipeSchedlReader != null)
+            IDataReader myReaderPipeBase = MyTest.GetDataReader(gcnMASTER, strQry);
+            string strPipeBase = "";
+            if (myReaderPipeBase != null)
             {
-                while (myPipeSchedlReader.Read())
+                while (myReaderPipeBase.Read())
                 {
-                    PipeSchdlId = myPipeSchedlReader.GetValue(0).ToString();
+                    strPipeBase = myReaderPipeBase.GetValue(0).ToString();
                 }
-                myPipeSchedlReader.Close();
+                myReaderPipeBase.Close();
             }
-            return PipeSchdlId;
+            return strPipeBase;
         }
         //!=====================================================
         public string deleteRecords(string strFields, string strTblName, DbConnection objCon, string strWhereCond = "")
@@ -401,8 +393,7 @@ namespace PROPIPE_STDLINKCODE
                 strSelQry += " WHERE " + strWhereCond;
             }
 
-            IDataReader myReaderQry = null;
-            myReaderQry = MyTest.GetDataReader(objCon, strSelQry);
+            IDataReader myReaderQry = MyTest.GetDataReader(objCon, strSelQry);
 
 
             if (myReaderQry != null)
@@ -450,8 +441,7 @@ namespace PROPIPE_STDLINKCODE
                 strSelQry += " WHERE " + strWhereCond;
             }
 
-            IDataReader myReaderQry = null;
-            myReaderQry = MyTest.GetDataReader(objCon, strSelQry);
+            IDataReader myReaderQry = MyTest.GetDataReader(objCon, strSelQry);
 
 
             if (myReaderQry != null)
@@ -459,19 +449,19 @@ namespace PROPIPE_STDLINKCODE
                 if (myReaderQry.Read())
                 {
                     strQryMode = "UPDATE";
-                    string strInsertQry = "UPDATE " + strTblName + " SET ";
+                    string strUpdateQry = "UPDATE " + strTblName + " SET ";
                     int iVar = 0;
-                    strInsertQry = strInsertQry + StrSplitFields[0].ToString() + "='" + SqlQuote(StrSplitValues[0].ToString()) + "'";
+                    strUpdateQry = strUpdateQry + StrSplitFields[0] + "='" + SqlQuote(StrSplitValues[0]) + "'";
                     for (iVar = 1; iVar < StrSplitFields.Length; iVar++)
                     {
-                        strInsertQry = strInsertQry + " , " + StrSplitFields[iVar].ToString() + "='" + SqlQuote(StrSplitValues[iVar].ToString()) + "'";
+                        strUpdateQry = strUpdateQry + " , " + StrSplitFields[iVar] + "='" + SqlQuote(StrSplitValues[iVar]) + "'";
                     }
                     if (strWhereCond.Trim().Length != 0)
                     {
-                        strInsertQry += " WHERE " + strWhereCond;
+                        strUpdateQry += " WHERE " + strWhereCond;
                     }
                     myReaderQry.Close();
-                    myReaderQry = MyTest.GetDataReader(objCon, strInsertQry);
+                    myReaderQry = MyTest.GetDataReader(objCon, strUpdateQry);
 
                     if (myReaderQry != null)
                     {
@@ -486,13 +476,13 @@ namespace PROPIPE_STDLINKCODE
                     string strInsertQry = "";
                     string strVals = string.Empty;
                     int iVar = 0;
-                    int iValss = 0;
+                    int iFirstField = 0;
                     if (StrAutoColmnName != "")
                     {
                         strInsertQry = "Insert into " + strTblName + "( " + StrAutoColmnName;
                         strQryMode = "INSERT";
                         int MaxColmnVal = 0;
-                        string strSQrySelMax = "SELECT MAX([" + StrAutoColmnName + "]) as num  FROM " + strTblName; ;
+                        string strSQrySelMax = "SELECT MAX([" + StrAutoColmnName + "]) as num  FROM " + strTblName;
                         if (myReaderQry != null)
                         {
                             if (!myReaderQry.IsClosed)
@@ -500,12 +490,12 @@ namespace PROPIPE_STDLINKCODE
                                 myReaderQry.Close();
                             }
                         }
-                        IDataReader myMaxColmnVal = MyTest.GetDataReader(objCon, strSQrySelMax);
-                        if (myMaxColmnVal != null)
+                        IDataReader myReaderMaxVal = MyTest.GetDataReader(objCon, strSQrySelMax);
+                        if (myReaderMaxVal != null)
                         {
-                            if (myMaxColmnVal.Read())
+                            if (myReaderMaxVal.Read())
                             {
-                                string maxValue = myMaxColmnVal.GetValue(0).ToString();
+                                string maxValue = myReaderMaxVal.GetValue(0).ToString();
                                 if (maxValue == "")
                                 {
                                     MaxColmnVal = 0;
@@ -515,24 +505,24 @@ namespace PROPIPE_STDLINKCODE
                                     MaxColmnVal = Convert.ToInt32(maxValue);
                                 }
                                 MaxColmnVal++;
-                                myMaxColmnVal.Close();
+                                myReaderMaxVal.Close();
                                 strVals = ") Values ('" + MaxColmnVal + "'";
-                                iValss = 0;
+                                iFirstField = 0;
                             }
                         }
                     }
                     else
                     {
                         strInsertQry = "Insert into " + strTblName + "( ";
-                        strInsertQry = strInsertQry + StrSplitFields[0].ToString();
-                        strVals = ") Values ('" + SqlQuote(StrSplitValues[0].ToString()) + "'";
-                        iValss = 1;
+                        strInsertQry = strInsertQry + StrSplitFields[0];
+                        strVals = ") Values ('" + SqlQuote(StrSplitValues[0]) + "'";
+                        iFirstField = 1;
                     }
 
-                    for (iVar = iValss; iVar < StrSplitFields.Length; iVar++)
+                    for (iVar = iFirstField; iVar < StrSplitFields.Length; iVar++)
                     {
-                        strInsertQry = strInsertQry + " , " + StrSplitFields[iVar].ToString();
-                        strVals = strVals + " , '" + SqlQuote(StrSplitValues[iVar].ToString()) + "'";
+                        strInsertQry = strInsertQry + " , " + StrSplitFields[iVar];
+                        strVals = strVals + " , '" + SqlQuote(StrSplitValues[iVar]) + "'";
                     }
 
                     strInsertQry = strInsertQry + strVals + " )";
@@ -567,14 +557,14 @@ namespace PROPIPE_STDLINKCODE
         public int GetMaxColmnVal(string StrMaxColmnName, string strTblName, DbConnection objCon)
         {
             int MaxColmnVal = 0;
-            string strSQrySelMax = "SELECT MAX([" + StrMaxColmnName + "]) as num  FROM " + strTblName; ;
+            string strSQrySelMax = "SELECT MAX([" + StrMaxColmnName + "]) as num  FROM " + strTblName;
 
-            IDataReader myMaxColmnVal = MyTest.GetDataReader(objCon, strSQrySelMax);
-            if (myMaxColmnVal != null)
+            IDataReader myReaderMaxVal = MyTest.GetDataReader(objCon, strSQrySelMax);
+            if (myReaderMaxVal != null)
             {
-                if (myMaxColmnVal.Read())
+                if (myReaderMaxVal.Read())
                 {
-                    string maxValue = myMaxColmnVal.GetValue(0).ToString();
+                    string maxValue = myReaderMaxVal.GetValue(0).ToString();
                     if (maxValue == "")
                     {
                         MaxColmnVal = 0;
@@ -584,7 +574,7 @@ namespace PROPIPE_STDLINKCODE
                         MaxColmnVal = Convert.ToInt32(maxValue);
                     }
                     MaxColmnVal++;
-                    myMaxColmnVal.Close();
+                    myReaderMaxVal.Close();
                 }
             }
             return MaxColmnVal;
@@ -592,15 +582,13 @@ namespace PROPIPE_STDLINKCODE
         //!=====================================================
         public void fill_Comb(DbConnection dbcon, string m_strQry, string whereCond, string strField, System.Windows.Controls.ComboBox cmb)
         {
-            IDataReader strReader = null;
-            string strQry = "";
-            strQry = m_strQry;
+            string strQry = m_strQry;
             if (whereCond.Trim().Length != 0)
             {
                 strQry = strQry + " WHERE " + whereCond;
             }
-            strReader = MyTest.GetDataReader(dbcon, strQry);
-          MyTest.SetReaderToCmb(strReader, cmb, strField);
+            IDataReader myReader = MyTest.GetDataReader(dbcon, strQry);
+          MyTest.SetReaderToCmb(myReader, cmb, strField);
         }
         //!=====================================================
         public int GetServiceId(string Service_Code_val)
