@@ -111,15 +111,14 @@ namespace ProHE
                         string strSrNo = intSrNo.ToString();
                         string strProjectCode = Program.Dr_lvw["strProjectCode"].ToString();
                         string strProjectID = Program.Dr_lvw["ID"].ToString();
-                        // The item text is the running serial number; the next line writes the
-                        // project code into the first subitem, and the ID goes in the second.
-                        Int32 intEqpID = Convert.ToInt32(intSrNo.ToString());
-
+                        // The item text is the running serial number; the first subitem, added as
+                        // the serial number, is then overwritten with the project code, and the ID
+                        // goes in the second.
                         ListViewItem lvi = new ListViewItem();
-                        lvi.Text = intEqpID.ToString();
-                        lvi.SubItems.Add(strSrNo.ToString());
-                        lvi.SubItems[1].Text = strProjectCode.ToString();
-                        lvi.SubItems.Add(strProjectID.ToString());
+                        lvi.Text = strSrNo;
+                        lvi.SubItems.Add(strSrNo);
+                        lvi.SubItems[1].Text = strProjectCode;
+                        lvi.SubItems.Add(strProjectID);
 
                         lst.Items.Add(lvi);
                         // Reselects the first row after each add, so the first project stays
@@ -156,7 +155,6 @@ namespace ProHE
             childNode.Name = arychildNodeKeyval[0];
 
             int intChildCnt = arychildnode.Count();
-            int intKeyCnt = arychildNodeKeyval.Count();
 
             #region childnode
 
@@ -190,11 +188,11 @@ namespace ProHE
             string[] arychildTable;
             // The section names and their tables are paired by position in these two comma lists,
             // so both lists must keep the same order and length.
-            string strBagHouseChildNode = "Q SEP HOME,REPORT DETAILS";
-            string strBagHouseChildTable = "tblProject_UF_MainDetails,tblProject_UF_REPORT_Details";
+            string strSectionNames = "Q SEP HOME,REPORT DETAILS";
+            string strSectionTables = "tblProject_UF_MainDetails,tblProject_UF_REPORT_Details";
             
             string strEquipsql = "";
-            string strHETableName = "";
+            string strSectionSql = "";
 
             // Uses Program.p_intprojID rather than the projID passed to myTreeStructure, so the
             // two must agree or the equipment hangs under no node.
@@ -205,31 +203,31 @@ namespace ProHE
                 {
                     while (Program.Dr_lvw.Read())
                     {
-                        arychildnode = strBagHouseChildNode.Split(',');
-                        arychildTable = strBagHouseChildTable.Split(',');
+                        arychildnode = strSectionNames.Split(',');
+                        arychildTable = strSectionTables.Split(',');
 
                         int intChildcnt = arychildnode.Count();
-                        string HESTR = Program.strProjectCode + "#" + (Program.p_intprojID) + "#" + (Program.p_intprojID);
+                        string strParentKey = Program.strProjectCode + "#" + (Program.p_intprojID) + "#" + (Program.p_intprojID);
 
-                        string strChildvalue = HESTR + "#" + Program.Dr_lvw["ID"].ToString();
+                        string strChildvalue = strParentKey + "#" + Program.Dr_lvw["ID"].ToString();
                         // Each equipment node is keyed parent#equipID, so addNewNodeToTree can
                         // later find it as the parent of its sections.
-                        addNewNodeToTree(HESTR, strChildvalue, Convert.ToInt32(Program.Dr_lvw["ID"]), Program.Dr_lvw["strTagNumber"].ToString(), tv);
+                        addNewNodeToTree(strParentKey, strChildvalue, Convert.ToInt32(Program.Dr_lvw["ID"]), Program.Dr_lvw["strTagNumber"].ToString(), tv);
                         
                             int cnt = 0;
                             for (int i = 0; i < intChildcnt; i++)
                             {
-                                strHETableName = "select * from " + arychildTable[i] + " where intProjectID = " + Program.p_intprojID + " and int_EquipId = " + Program.Dr_lvw["ID"];
+                                strSectionSql = "select * from " + arychildTable[i] + " where intProjectID = " + Program.p_intprojID + " and int_EquipId = " + Program.Dr_lvw["ID"];
                                 // Dr_lvw1 is opened for each section and closed once it is read.
-                                Program.Dr_lvw1 = MyTest.GetDataReader_old(Program.p_objCon_Project, strHETableName);
+                                Program.Dr_lvw1 = MyTest.GetDataReader_old(Program.p_objCon_Project, strSectionSql);
                                 // Because cnt must equal i, a section is added only while every
                                 // earlier section had rows; the first empty table stops the rest
                                 // for that equipment.
                                 if (Program.Dr_lvw1.Read() && cnt == i)
                                 {
-                                    HESTR = Program.strProjectCode + "#" + Program.p_intprojID + "#" + Program.p_intprojID + "#" + Program.Dr_lvw["ID"].ToString();
-                                    strChildvalue = HESTR + "#" + i.ToString();
-                                    addNewNodeToTree(HESTR, strChildvalue, i, arychildnode[i], tv);
+                                    strParentKey = Program.strProjectCode + "#" + Program.p_intprojID + "#" + Program.p_intprojID + "#" + Program.Dr_lvw["ID"].ToString();
+                                    strChildvalue = strParentKey + "#" + i.ToString();
+                                    addNewNodeToTree(strParentKey, strChildvalue, i, arychildnode[i], tv);
                                     cnt++;
                                 }
                                 Program.Dr_lvw1.Close();
@@ -249,26 +247,24 @@ namespace ProHE
 
 
 
-        public void addNewNodeToTree(string ps, string strNodeName, int i, string strtag, TreeView tv)
+        public void addNewNodeToTree(string strParentKey, string strNodeName, int i, string strtag, TreeView tv)
         {
             //  Search all Nodes first
 
-            TreeNode childNodeArr = new TreeNode();
-
-            TreeNode childNodeArr1 = new TreeNode();
-            childNodeArr1.Text = strtag;
-            childNodeArr1.Name = strNodeName;
-            childNodeArr1.Tag = strtag;
+            TreeNode newNode = new TreeNode();
+            newNode.Text = strtag;
+            newNode.Name = strNodeName;
+            newNode.Tag = strtag;
 
             TreeNode[] foundNodes;
             // Searches the whole tree by node Name; when no node has that key, the new node is
             // dropped. The match found is also left selected.
-            foundNodes = tv.Nodes.Find(ps, true);
+            foundNodes = tv.Nodes.Find(strParentKey, true);
             if (foundNodes.Length > 0)
             {
                 // Select
                 tv.SelectedNode = foundNodes[0];
-                tv.SelectedNode.Nodes.Add(childNodeArr1);
+                tv.SelectedNode.Nodes.Add(newNode);
 
 
             }
