@@ -241,7 +241,7 @@ namespace ProHE
         
             // A point is re-enabled only when the box has no point yet. This overrides the
             // rejection set by the else branch above.
-            if (!isNumber && e.KeyChar.ToString() == Convert.ToString("."))
+            if (!isNumber && e.KeyChar.ToString() == ".")
             {
                 if (currentText.IndexOf('.') == -1)
                 {
@@ -273,7 +273,7 @@ namespace ProHE
                 e.Handled = true;
             }
 
-            if (!isNumber && e.KeyChar.ToString() == Convert.ToString("."))
+            if (!isNumber && e.KeyChar.ToString() == ".")
             {
                 if (currentText.IndexOf('.') == -1)
                 {
@@ -288,7 +288,6 @@ namespace ProHE
         /// </summary>
         public static void validateTextInteger(object sender, EventArgs e)
         {
-            Exception ex = new Exception();
             TextBox objTextBox = (TextBox)sender;
             try
             {
@@ -322,7 +321,7 @@ namespace ProHE
             {
                 if (objTextBox.Text != "-")
                 {
-                    double doble = double.Parse(objTextBox.Text);
+                    double.Parse(objTextBox.Text);
                     // A comma is rejected even when double.Parse accepts it, because the current
                     // culture may read it as a group separator. For example, "1,5" could parse as
                     // 15.
@@ -366,14 +365,14 @@ namespace ProHE
         }
 
         /// <summary>
-        /// This returns true as soon as any listed character appears in T. An empty list always
+        /// This returns true as soon as any listed character appears in text. An empty list always
         /// gives false.
         /// </summary>
-        public static bool textContainsUnallowedCharacter(string T, char[] UnallowedCharacters)
+        public static bool textContainsUnallowedCharacter(string text, char[] UnallowedCharacters)
         {
             for (int i = 0; i < UnallowedCharacters.Length; i++)
             {
-                if (T.Contains(UnallowedCharacters[i].ToString()))
+                if (text.Contains(UnallowedCharacters[i].ToString()))
                     return true;
             }
             return false;
@@ -561,10 +560,9 @@ namespace ProHE
         public static ArrayList rowlisted(int Data)
         {
             rowlist.Clear();
-            int i = 16;
+            int i = Data;
             int ctes = 5;
             int ctee = 15;
-            i = Data;
             if ((i >= ctes) || (i <= ctee))
             {
                 if (i == 5)
@@ -630,10 +628,9 @@ namespace ProHE
         public static ArrayList collisted(int Data)
         {
             collist.Clear();
-            int i = 16;
+            int i = Data;
             int ctes = 5;
             int ctee = 36;
-            i = Data;
             if ((i >= ctes) || (i <= ctee))
             {
                 if (i == 5)
@@ -921,8 +918,7 @@ namespace ProHE
         public static void FillCombo(DbConnection dbcon, string m_strQry, string strField, ComboBox cmb, string whereCond = "", int setindex = 0)
         {
             IDataReader Reader = null;
-            string Qry = "";
-            Qry = m_strQry;
+            string Qry = m_strQry;
             if (whereCond.Trim().Length > 0)
             {
                 Qry = Qry + " WHERE " + whereCond;
@@ -967,10 +963,10 @@ namespace ProHE
         }
 
         /// <summary>
-        /// This binds the rows as NameValue items, using cmbColMnane for display and the ID column
+        /// This binds the rows as NameValue items, using cmbColName for display and the ID column
         /// as the value. The ID column must convert to an int, or the conversion throws.
         /// </summary>
-        public static void SetReaderToCmb(IDataReader Reader, ComboBox cmb, string cmbColMnane, int setindex = 0)
+        public static void SetReaderToCmb(IDataReader Reader, ComboBox cmb, string cmbColName, int setindex = 0)
         {
             cmb.Items.Clear();
             if (Reader != null)
@@ -978,7 +974,7 @@ namespace ProHE
                 ArrayList obj_list = new ArrayList();
                 while (Reader.Read())
                 {
-                    obj_list.Add(new NameValue(Reader[cmbColMnane].ToString(), Convert.ToInt32(Reader["ID"].ToString())));
+                    obj_list.Add(new NameValue(Reader[cmbColName].ToString(), Convert.ToInt32(Reader["ID"].ToString())));
                 }
                 if (Reader != null)
                 {
@@ -1009,8 +1005,7 @@ namespace ProHE
         {
             for (int iCmbVal = 0; iCmbVal <= cmb.Items.Count - 1; iCmbVal++)
             {
-                NameValue objNameVal = new NameValue("1", 2);
-                objNameVal = (NameValue)cmb.Items[iCmbVal];
+                NameValue objNameVal = (NameValue)cmb.Items[iCmbVal];
                 if (objNameVal.ValueMember == intCmbID)
                 {
                     cmb.SelectedIndex = iCmbVal;
@@ -1027,8 +1022,7 @@ namespace ProHE
         public static bool checkSpecialChar(string textBoxVal)
         {
             bool retVal = false;
-            string input = textBoxVal.ToString();
-            System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(input, @"[^a-z0-9]", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(textBoxVal, @"[^a-z0-9]", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 
             // Here we check the Match instance.
             if (match.Success)
@@ -1063,10 +1057,10 @@ namespace ProHE
             }
             return retVal;
         }
-        public static bool txtIsEmpty(GroupBox frm)
+        public static bool txtIsEmpty(GroupBox grp)
         {
             bool retVal = true;
-            foreach (Control item in frm.Controls)
+            foreach (Control item in grp.Controls)
             {
                 if (item is TextBox)
                 {
