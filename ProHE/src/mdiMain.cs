@@ -22,28 +22,28 @@ namespace ProHE
         public string p_strWhichEquip;
         public string p_strEquipKey;
         public int p_intCurrEquipID;
-        private string c;
-        private string d;
+        private string m_strMessage;
+        private string m_strSharedName;
         public string strmessage
         {
             get
             {
-                return c;
+                return m_strMessage;
             }
             set
             {
-                c = value;
+                m_strMessage = value;
             }
         }
         public string SharedName
         {
             get
             {
-                return d;
+                return m_strSharedName;
             }
             set
             {
-                d = value;
+                m_strSharedName = value;
             }
         }
 
@@ -113,8 +113,7 @@ namespace ProHE
         /// </summary>
         public ContextMenu AddContextMenu(string strForWhat)
         {
-            ContextMenu myContextMenu = null;
-            myContextMenu = new ContextMenu();
+            ContextMenu myContextMenu = new ContextMenu();
            
             MenuItem menuItem1 = new MenuItem();
             menuItem1.Text = "Add " + strForWhat;
@@ -134,8 +133,7 @@ namespace ProHE
 
         public ContextMenu RemoveContextMenu(string strForWhat)
         {
-            ContextMenu myContextMenu = null;
-            myContextMenu = new ContextMenu();
+            ContextMenu myContextMenu = new ContextMenu();
             
             MenuItem menuItem1 = new MenuItem();
             // The caption is "Remove " followed by the tag number passed in.
@@ -158,8 +156,8 @@ namespace ProHE
 
             // The copy form opens with the equipment id at 0, as the add path does.
             Program.p_intCurrEquipID = 0;
-            Form Heat_exchangers = new frmCopyProject();
-            adjustFrm(this, Heat_exchangers);
+            Form copyForm = new frmCopyProject();
+            adjustFrm(this, copyForm);
         }
 
         //Make tree structure when an project is saved or an equipment is added 
@@ -218,8 +216,8 @@ namespace ProHE
             // The unit form opens with the equipment id at 0, the same state that
             // newToolStripButton_Click and SaveData set before opening it.
             Program.p_intCurrEquipID = 0  ;
-            Form Heat_exchangers = new frmQSEP_Basic_details();
-            adjustFrm(this, Heat_exchangers);
+            Form unitForm = new frmQSEP_Basic_details();
+            adjustFrm(this, unitForm);
                      
         }
 
@@ -228,8 +226,7 @@ namespace ProHE
             string strCondition ="";
             // Deletion goes ahead only while this form's p_intCurrEquipID is 0. The rows removed
             // are chosen by Program.p_intCurrEquipID.
-            int IntCount = p_intCurrEquipID;
-            if (IntCount != 0)
+            if (p_intCurrEquipID != 0)
                 return;
             if (!(treeView1.SelectedNode == null))
             {
@@ -618,7 +615,7 @@ namespace ProHE
                     {
                         // In this branch a child form must be active, because its Name and Tag are
                         // read without a check.
-                        if (this.ActiveMdiChild.Name.ToString() == "frmHE_CommonInputs")
+                        if (this.ActiveMdiChild.Name == "frmHE_CommonInputs")
                         {
                             drawToolStripButton.Enabled = false;
                             listToolStripButton.Enabled = false;
@@ -876,7 +873,7 @@ namespace ProHE
             // nodes match, the last one visited stays selected.
             foreach (System.Windows.Forms.TreeNode n in nodes)
             {
-                if (n.Text.ToString().Trim() == findtext)
+                if (n.Text.Trim() == findtext)
                 {
                     n.Expand();
                     n.TreeView.SelectedNode = n.NextNode ;    //This statement is used to move the cursor to next node
@@ -891,7 +888,7 @@ namespace ProHE
         public void SaveData()
         {
             TreeNode tn_old = treeView1.SelectedNode;
-            bool blnRemoveObiects = false;
+            bool blnRemoveObjects = false;
 
             if (this.IsMdiContainer)
             {
@@ -905,9 +902,9 @@ namespace ProHE
                 // Text exactly, or the cast in that branch would fail, or no branch runs at all.
                 if (activeChild.Text == "Project Detail")
                 {
-                    frmnewproject heatexchanger = (frmnewproject)activeChild;
+                    frmnewproject projectDetail = (frmnewproject)activeChild;
                     bool blnSaveCompleted;
-                    blnSaveCompleted = heatexchanger.SaveMe();
+                    blnSaveCompleted = projectDetail.SaveMe();
                     if (blnSaveCompleted)
                     {
                         strProjectCode = Program.strProjectCode;
@@ -924,12 +921,12 @@ namespace ProHE
 
                     }
                     treeView1.SelectedNode.Expand();
-                    blnRemoveObiects = true;
+                    blnRemoveObjects = true;
                 }
 
                 // Program.p_blnNewProject is acted on only when the Project Detail branch ran in
                 // this same call. After a new project is saved, the first unit form opens.
-                if (Program.p_blnNewProject == true && blnRemoveObiects)
+                if (Program.p_blnNewProject == true && blnRemoveObjects)
                 {
                     foreach (Form frm in this.MdiChildren)
                     {
@@ -943,7 +940,7 @@ namespace ProHE
                     adjustFrm(this, p_frm1);
                     // Clearing the flag stops later saves from reopening the unit form.
                     Program.p_blnNewProject = false;
-                    blnRemoveObiects = false;
+                    blnRemoveObjects = false;
                 }
 
 
@@ -952,9 +949,9 @@ namespace ProHE
                 // the later branches match.
                 if (activeChild.Text == "Heat Exchanger Common Details" || activeChild.Text == "Unit Common Details")
                 {
-                    frmQSEP_CommonInputs heatexchanger = (frmQSEP_CommonInputs)activeChild;
+                    frmQSEP_CommonInputs commonInputs = (frmQSEP_CommonInputs)activeChild;
                     bool blnSaveCompleted;
-                    blnSaveCompleted = heatexchanger.SaveMe();
+                    blnSaveCompleted = commonInputs.SaveMe();
                     if (blnSaveCompleted)
                     {
                         strProjectCode = Program.strProjectCode;
@@ -1214,15 +1211,11 @@ namespace ProHE
 
                 int intProSelectCount;
                 string[] strselectedpath;
-                intProSelectCount = 0;
-                string strNodeSelect = "0";
-                Object objTreeStrut = treeView1.SelectedNode.Name.ToString();
                 // Node names are '#'-joined keys, and the number of segments picks the form. For
                 // project code "P1", project 12 and equipment 7, the keys are "P1#12#12" for the
                 // project (3 parts), "P1#12#12#7" for the unit (4 parts), and "P1#12#12#7#0" or
                 // "...#1" for its design or report page (5 parts).
-                strselectedpath = objTreeStrut.ToString().Split('#');
-                strNodeSelect = strselectedpath[0];
+                strselectedpath = treeView1.SelectedNode.Name.Split('#');
                 intProSelectCount = strselectedpath.Count();
                 p_strWhichEquip = strselectedpath[0];
                 Program.p_strWhichEquip = p_strWhichEquip;
@@ -1255,7 +1248,7 @@ namespace ProHE
                 if (intProSelectCount == 3 && (p_strWhichEquip != "HE" && p_strWhichEquip != "VST") && intProSelectCount != 4)
                 {
                     Program.objTreeStruct.Show_Message(lblStatusMsg, "Project Details");
-                    Program.strProjectCode = strselectedpath[0].ToString();
+                    Program.strProjectCode = strselectedpath[0];
                     Form p_frm1 = new frmnewproject();
                     adjustFrm(this, p_frm1);
                 }
@@ -1277,7 +1270,7 @@ namespace ProHE
                 if (intProSelectCount == 5)
                 {
                     Program.p_intCurrEquipID = Convert.ToInt32(strselectedpath[3]);
-                    int intVar = Convert.ToInt32(strselectedpath[4]);
+                    int intPage = Convert.ToInt32(strselectedpath[4]);
                     // Forcing "HE" makes the switch below always take the HE/VST arm, whatever the
                     // key's first segment was. It also makes maintainTbrBtn, called at the end,
                     // take its HE/VST branch.
@@ -1293,7 +1286,7 @@ namespace ProHE
                                 else
                                 {
                                     #region " Switcing for No's"
-                                    switch (intVar)
+                                    switch (intPage)
                                     {
                                         case 0 :
                                             Form frmdesign = new ProHE.forms.frmQSEP_UFDesign();
@@ -1354,7 +1347,7 @@ namespace ProHE
 
         private void treeView1_MouseUp(object sender, MouseEventArgs e)
         {
-            String strTpNotest = String.Empty;
+            String strTagNumber = String.Empty;
             Point clickPoint = new Point(e.X, e.Y);
 
             if (e.Button == MouseButtons.Right)
@@ -1365,9 +1358,7 @@ namespace ProHE
                 if (treeView1.SelectedNode == null)
                     return;
 
-                TreeView TreeView11 = null;
-                TreeView11 = new TreeView();
-                TreeView11 = (TreeView)sender;
+                TreeView clickedTree = (TreeView)sender;
                 ContextMenu myContextMenu = null;
                 switch (treeView1.SelectedNode.Level)
                 {
@@ -1380,8 +1371,8 @@ namespace ProHE
                         {
                             myContextMenu = AddContextMenu("Q-SEP ULTRAFILTRATION DESIGN");
                             p_strequipkey = Program.p_strWhichEquip;
-                            TreeView11.SelectedNode.ContextMenu = myContextMenu;
-                            myContextMenu.Show(TreeView11, clickPoint);
+                            clickedTree.SelectedNode.ContextMenu = myContextMenu;
+                            myContextMenu.Show(clickedTree, clickPoint);
                             break;
                         }
                     case 1:
@@ -1398,18 +1389,18 @@ namespace ProHE
                                     {
                                         if (!(Program.Dr_lvw == null))
                                         {
-                                            strTpNotest = Program.Dr_lvw["strTagNumber"].ToString();
+                                            strTagNumber = Program.Dr_lvw["strTagNumber"].ToString();
                                         }
                                     }
                                 }
                             
-                            myContextMenu = RemoveContextMenu(strTpNotest);
+                            myContextMenu = RemoveContextMenu(strTagNumber);
                             // The remove menu appears only when the node text equals the tag
                             // number read for that equipment.
-                            if (TreeView11.SelectedNode.Text == strTpNotest)
+                            if (clickedTree.SelectedNode.Text == strTagNumber)
                             { 
-                            TreeView11.SelectedNode.ContextMenu = myContextMenu;
-                            myContextMenu.Show(TreeView11, clickPoint);
+                            clickedTree.SelectedNode.ContextMenu = myContextMenu;
+                            myContextMenu.Show(clickedTree, clickPoint);
                             }
                             break;
                         }
@@ -1435,8 +1426,7 @@ namespace ProHE
                 return;
             }
             SaveStatusLabel.Text = "";
-            Object objTreeStrut = treeView1.SelectedNode.Name.ToString();
-            string[] strselectedpath = objTreeStrut.ToString().Split('#');
+            string[] strselectedpath = treeView1.SelectedNode.Name.Split('#');
 
             intProSelectCount = strselectedpath.Count();
             p_strWhichEquip = strselectedpath[0];
@@ -1461,7 +1451,7 @@ namespace ProHE
                
                 // A 3-part VST key carries the project code in segment [1] and the equipment id in
                 // segment [2].
-                Program.strProjectCode = strselectedpath[1].ToString(); 
+                Program.strProjectCode = strselectedpath[1]; 
                 
                 Program.p_intCurrEquipID = Convert.ToInt32(strselectedpath[2]);
             }               
