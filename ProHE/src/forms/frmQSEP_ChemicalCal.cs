@@ -19,7 +19,7 @@ namespace ProHE.forms
         #region :  Class level declarations 
 
             public int MatingFlange;
-            private int m_sngLoad;
+            private int m_intLoaded;
             private bool m_blnTSClick = false;
             public string m_strfldNms = "";
             public string m_strfldVals = "";
@@ -74,7 +74,7 @@ namespace ProHE.forms
 
         #endregion 
 
-         private void frmHE_LengthDetails_Load(object sender, EventArgs e)
+         private void frmQSEP_ChemicalCal_Load(object sender, EventArgs e)
         {
 
             local_load();
@@ -82,10 +82,10 @@ namespace ProHE.forms
 
          public void local_load()
          {
-             // While m_sngLoad is 0, every change handler does nothing. The combo fills and text
+             // While m_intLoaded is 0, every change handler does nothing. The combo fills and text
              // assignments below fire SelectedIndexChanged and TextChanged without starting a
              // calculation.
-             m_sngLoad = 0;
+             m_intLoaded = 0;
              Program.strunitsset = Program.retFindFldVal(Program.p_objCon_Project, "tblProject_HE_Common_Details", "strunitsset", "intProjectID= " + Program.p_intprojID, "");
              Program.setunits(Program.strunitsset);
              label3.Text = Program.str_flow_unit;
@@ -106,7 +106,7 @@ namespace ProHE.forms
              cmbChlorinedoseCEB.Text = this.fmain_cmbChlorinedoseCEB;
              // Handlers are enabled only after all inputs are in place, so the recalculation below
              // sees a complete set.
-             m_sngLoad = 1;
+             m_intLoaded = 1;
 
 
              if (cmbphacidcebUnit.SelectedItem.ToString() == "HCL")
@@ -128,11 +128,9 @@ namespace ProHE.forms
          public void cal()
 
          {
-             String s = txtFeedPH.Text;
-             string startph1 = s.ToString();
              // The feed pH is parsed with the current culture. The change handlers below come
              // here only when InputsAreNumbers holds.
-             startph = Convert.ToDouble(startph1);  // feed ph value in double  
+             startph = Convert.ToDouble(txtFeedPH.Text);  // feed ph value in double  
 
              // Read from SelectedItem, so the acid target is always one of the FillCombo values,
              // 1.5 to 3. That keeps Endph below 7.
@@ -209,8 +207,7 @@ namespace ProHE.forms
              confraction1 = 100.00 / I5 / (1.00 + 1.00 / I5 + 1.00 / Alpha1);
              confraction2 = 100.00 / Alpha1 / (1.00 + 1.00 / I5 + 1.00 / Alpha1);
 
-             String alk = txtalkalinity.Text;
-             double alkalinity = Convert.ToDouble(alk);    //alkalinity value as user entered in ppm as in calculation
+             double alkalinity = Convert.ToDouble(txtalkalinity.Text);    //alkalinity value as user entered in ppm as in calculation
 
              con1 = Alpha0;
              con2 = confraction1;
@@ -369,14 +366,12 @@ namespace ProHE.forms
 
 
 
-             double temp2;
-             temp2 = Math.Pow(10, -Endph);
-             double temp3;
-             temp3 = Math.Pow(10, -startph);
+             double hPlusEnd = Math.Pow(10, -Endph);
+             double hPlusStart = Math.Pow(10, -startph);
 
              // The result is halved because each H2SO4 supplies two protons. 98.08 is the molar
              // mass of H2SO4, and 1000 turns mol/l into mg/l.
-             RequiredpHcorrectionH2SO4 = (((temp2-temp3))/ 2) * 98.08 * 1000;
+             RequiredpHcorrectionH2SO4 = (((hPlusEnd-hPlusStart))/ 2) * 98.08 * 1000;
              
              TotalconcentrationrequiredforH2SO4 = requiredalkalinity + RequiredpHcorrectionH2SO4;
              txtAcidDoseCEB.Text = Math.Round(TotalconcentrationrequiredforH2SO4, 2).ToString();
@@ -471,13 +466,12 @@ namespace ProHE.forms
          private void GiveVal()
          {
 
-             string strSQLconvertFT = "";
              // If several rows match, the loop leaves the controls holding the last row's values.
-             strSQLconvertFT = "SELECT * FROM tblProject_UF_CHE_CAL WHERE intProjectID =" + Program.p_intprojID + " And int_EquipId = " + Program.p_intCurrEquipID + "";
+             string strQry = "SELECT * FROM tblProject_UF_CHE_CAL WHERE intProjectID =" + Program.p_intprojID + " And int_EquipId = " + Program.p_intCurrEquipID;
              System.Data.Common.DbDataReader Dr;
              // The reader is also kept in the shared Program.Dr_lvw, so other code using that
              // field sees this reader until the next assignment.
-             using (Dr = Program.Dr_lvw = PROPIPE_STDLINKCODE.MyTest.GetDataReader_old(Program.p_objCon_Project, strSQLconvertFT))
+             using (Dr = Program.Dr_lvw = PROPIPE_STDLINKCODE.MyTest.GetDataReader_old(Program.p_objCon_Project, strQry))
              {
                  while (Program.Dr_lvw.Read())
                  {
@@ -509,22 +503,18 @@ namespace ProHE.forms
 
                          //for giving value to public static double variables
 
-                         String str1 = cmbChlorinedoseCEB.Text;
-                         finalcalcmbChlorinedoseCEB = Convert.ToDouble(str1);
+                         finalcalcmbChlorinedoseCEB = Convert.ToDouble(cmbChlorinedoseCEB.Text);
 
-                         String str5 = txtAcidDoseCEB.Text;
-                         finalcaltxtAcidDoseCEB = Convert.ToDouble(str5);
+                         finalcaltxtAcidDoseCEB = Convert.ToDouble(txtAcidDoseCEB.Text);
                          txtAcidDoseCEB.Text = Math.Round(finalcaltxtAcidDoseCEB, 2).ToString();
 
                          //cmbphacidcebUnit  with combo box
                          cmbphacidcebUnit1 = cmbphacidcebUnit.Text;
 
-                         String str7 = txtCausticDoseCEB.Text;
-                         finalcaltxtCausticDoseCEB = Convert.ToDouble(str7);
+                         finalcaltxtCausticDoseCEB = Convert.ToDouble(txtCausticDoseCEB.Text);
                          txtCausticDoseCEB.Text = Math.Round(finalcaltxtCausticDoseCEB, 2).ToString();
 
-                         String str10 = txtCEBFlowRate.Text;
-                         finalcalflowrate = Convert.ToDouble(str10);
+                         finalcalflowrate = Convert.ToDouble(txtCEBFlowRate.Text);
 
                      }
                  }
@@ -532,8 +522,8 @@ namespace ProHE.forms
 
              // A flow rate found in the water loss table replaces the one read from
              // tblProject_UF_CHE_CAL.
-             strSQLconvertFT = "SELECT * FROM tblProject_UF_WATER_LOSS_CAL WHERE intProjectID =" + Program.p_intprojID + " And int_EquipId = " + Program.p_intCurrEquipID + "";
-             using (Dr = Program.Dr_lvw = PROPIPE_STDLINKCODE.MyTest.GetDataReader_old(Program.p_objCon_Project, strSQLconvertFT))
+             strQry = "SELECT * FROM tblProject_UF_WATER_LOSS_CAL WHERE intProjectID =" + Program.p_intprojID + " And int_EquipId = " + Program.p_intCurrEquipID;
+             using (Dr = Program.Dr_lvw = PROPIPE_STDLINKCODE.MyTest.GetDataReader_old(Program.p_objCon_Project, strQry))
              {
                  while (Program.Dr_lvw.Read())
                  {
@@ -542,8 +532,7 @@ namespace ProHE.forms
                          if (Program.Dr_lvw["CEBPumpFlow_UI"].ToString() != null)
                              txtCEBFlowRate.Text = Program.Dr_lvw["CEBPumpFlow_UI"].ToString();
 
-                         String str11 = txtCEBFlowRate.Text;
-                         double cebflow = Convert.ToDouble(str11);
+                         double cebflow = Convert.ToDouble(txtCEBFlowRate.Text);
                          // Rounded to 2 decimals in m3/hr first, then converted to the display
                          // unit, so the displayed value may carry more decimals.
                          txtCEBFlowRate.Text = Math.Round(cebflow, 2).ToString();
@@ -568,7 +557,7 @@ namespace ProHE.forms
 
          private void cmbphacidcebUnit_SelectedIndexChanged(object sender, EventArgs e)
          {
-             if (m_sngLoad == 1 && InputsAreNumbers())
+             if (m_intLoaded == 1 && InputsAreNumbers())
              {
                  if (cmbphacidcebUnit.SelectedItem.ToString() == "HCL")
                  {
@@ -592,15 +581,13 @@ namespace ProHE.forms
          {
              System.Data.Common.DbDataReader Dr;
 
-             string strSQLconvertFT = "";
-
              double feedph = Convert.ToDouble(txtFeedPH.Text);
              // The pH is formatted with the invariant culture so the SQL always gets a dot as the
              // decimal separator. The query takes the smallest Hplus_H2SO4 among rows with pH at
              // or above the feed pH.
-             strSQLconvertFT = "SELECT min(Hplus_H2SO4) as Hplus_H2SO4 FROM  tbl_UF_ChemicalConsumption_Calculations" + " WHERE pH >=" + feedph.ToString(CultureInfo.InvariantCulture) + "";
+             string strQry = "SELECT min(Hplus_H2SO4) as Hplus_H2SO4 FROM  tbl_UF_ChemicalConsumption_Calculations" + " WHERE pH >=" + feedph.ToString(CultureInfo.InvariantCulture);
 
-             using (Dr = PROPIPE_STDLINKCODE.MyTest.GetDataReader_old(Program.p_objCon_Project, strSQLconvertFT))
+             using (Dr = PROPIPE_STDLINKCODE.MyTest.GetDataReader_old(Program.p_objCon_Project, strQry))
              {
                  while (Dr.Read())
                  {
@@ -621,7 +608,7 @@ namespace ProHE.forms
 
          private void cmbPHAcidCEB_SelectedIndexChanged(object sender, EventArgs e)
          {
-             if (m_sngLoad == 1 && InputsAreNumbers())
+             if (m_intLoaded == 1 && InputsAreNumbers())
              {
                  if (cmbphacidcebUnit.SelectedItem.ToString() == "HCL")
                  {
@@ -642,7 +629,7 @@ namespace ProHE.forms
          /// </summary>
          private void cmbPHCausticCEB_SelectedIndexChanged(object sender, EventArgs e)
          {
-             if (m_sngLoad == 1 && InputsAreNumbers())
+             if (m_intLoaded == 1 && InputsAreNumbers())
              {
 
                  this.cal();
@@ -666,7 +653,7 @@ namespace ProHE.forms
          /// </summary>
          private void txtFeedPH_TextChanged(object sender, EventArgs e)
          {
-             if (m_sngLoad == 1 && InputsAreNumbers())
+             if (m_intLoaded == 1 && InputsAreNumbers())
              {
                  if (cmbphacidcebUnit.SelectedItem.ToString() == "HCL")
                  {
@@ -684,7 +671,7 @@ namespace ProHE.forms
 
          private void txtTDS_TextChanged(object sender, EventArgs e)
          {
-             if (m_sngLoad == 1 && InputsAreNumbers())
+             if (m_intLoaded == 1 && InputsAreNumbers())
              {
                  if (cmbphacidcebUnit.SelectedItem.ToString() == "HCL")
                  {
@@ -702,7 +689,7 @@ namespace ProHE.forms
 
          private void txtalkalinity_TextChanged(object sender, EventArgs e)
          {
-             if (m_sngLoad == 1 && InputsAreNumbers())
+             if (m_intLoaded == 1 && InputsAreNumbers())
              {
                  if (cmbphacidcebUnit.SelectedItem.ToString() == "HCL")
                  {
@@ -1158,7 +1145,7 @@ namespace ProHE.forms
              this.Name = "frmQSEP_ChemicalCal";
              this.Tag = "3";
              this.Text = "CHEMICAL CALCULATIONS / CONSUMPTION";
-             this.Load += new System.EventHandler(this.frmHE_LengthDetails_Load);
+             this.Load += new System.EventHandler(this.frmQSEP_ChemicalCal_Load);
              this.groupBox1.ResumeLayout(false);
              this.groupBox1.PerformLayout();
              this.ResumeLayout(false);
