@@ -30,9 +30,8 @@ namespace ProHE.BAL
             try
             {
                 DbCommand objCom = null;
-                // State 0 is ConnectionState.Closed, so the connection is opened only when it is
-                // closed or broken.
-                if (objConn.State == 0 || objConn.State == ConnectionState.Broken)
+                // The connection is opened only when it is closed or broken.
+                if (objConn.State == ConnectionState.Closed || objConn.State == ConnectionState.Broken)
                     objConn.Open();
 
                 String strQry = "SELECT * FROM " + tblName + " where " + strWhr;
@@ -68,8 +67,7 @@ namespace ProHE.BAL
         /// </summary>
         public static DataTable SelectDtQry(DataTable dtTableMain, string strWhr)
         {
-            DataTable Dt = new DataTable();
-            Dt = dtTableMain.Clone();
+            DataTable Dt = dtTableMain.Clone();
             try
             {
                 DataRow[] dtRows = dtTableMain.Select(strWhr);
@@ -93,8 +91,7 @@ namespace ProHE.BAL
 
         /// <summary>
         /// Column order is binding, because both calculation methods fill rows by position. Columns
-        /// are double except the three string columns: the feed/product mode, the acid unit and
-        /// nothing else.
+        /// are double except the two string columns: the feed/product mode and the acid unit.
         /// </summary>
         private static DataTable CreateOutputTable()
         {
@@ -219,10 +216,8 @@ namespace ProHE.BAL
 
             string filterExpression = "intProjectID = " + Program.p_intprojID + " And int_EquipId = " + Program.p_intCurrEquipID;
             //Get the calculation design criteria
-            DataTable dtMem = new DataTable();
-            DataTable dtHypo = new DataTable();
-            dtMem = SelectDtQry("tblProject_UF_MainDetails", filterExpression, Program.p_objCon_Project);
-            dtHypo = SelectDtQry("tblProject_UF_CHE_CAL", filterExpression, Program.p_objCon_Project);
+            DataTable dtMem = SelectDtQry("tblProject_UF_MainDetails", filterExpression, Program.p_objCon_Project);
+            DataTable dtHypo = SelectDtQry("tblProject_UF_CHE_CAL", filterExpression, Program.p_objCon_Project);
 
             //Declare ACC, CC1 and CC2 variables
             double durationBFlush = 0.0, freqNBFlush = 0.0, cyclePerHrNBFlush = 0.0,
@@ -370,11 +365,9 @@ namespace ProHE.BAL
 
             //Water waste through drain
 
-            double doubleResult = 0.0;
+            double doubleResult = noofmodules;
             int counter = 1;
-            double limit = 1;
-            limit = noofmodules;
-            doubleResult = noofmodules;
+            double limit = noofmodules;
             // A zero module count is raised to 1 only for the splitting loop. The loop never runs
             // in that case, so noofmodules stays 0 and the division by noofmodules further down
             // gives infinity or NaN.
@@ -461,8 +454,8 @@ namespace ProHE.BAL
             recovery = Math.Round(recovery, 2);
 
             //Chemical Concentration
-            double tmprerature = 0.0, productalkalnity = 0.0, productTDS = 0.0, actPH = 0.0, pHTolerance = 0.0;
-            string feedpHunit = "HCL";
+            double temperature = 0.0, productAlkalinity = 0.0, productTDS = 0.0, actPH = 0.0, acidTargetPH = 0.0;
+            string acidCEBUnit = "HCL";
             double dblAcidDose = 0.0, freeChlorine = 0.0, dblCEBFlowRate = 0.0, dblNaOClMassFlowRate = 0.0, dblAcidMassFlowRate = 0.0,
                 dblSGChlorine = 0.0, dblSGAcid = 0.0, dblNaOCIStrength = 0.0, dblAcidStrength = 0.0,
                 dblNaOCIV = 0.0, dblAcidV = 0.0, dblNaOCIVol = 0.0, dblAcidVol = 0.0;
@@ -471,12 +464,12 @@ namespace ProHE.BAL
             // at their zero defaults and the acid unit stays "HCL".
             foreach (DataRow dr1 in dtHypo.Rows)
             {
-                tmprerature = Math.Round(Convert.ToDouble(dr1["dblTemperature"].ToString()), 2);
-                productalkalnity = Math.Round(Convert.ToDouble(dr1["dblAlkalinity"].ToString()), 2);
+                temperature = Math.Round(Convert.ToDouble(dr1["dblTemperature"].ToString()), 2);
+                productAlkalinity = Math.Round(Convert.ToDouble(dr1["dblAlkalinity"].ToString()), 2);
                 productTDS = Math.Round(Convert.ToDouble(dr1["dblTDS"].ToString()), 2);
                 actPH = Math.Round(Convert.ToDouble(dr1["dblFeedpH"].ToString()), 2);
-                pHTolerance = Math.Round(Convert.ToDouble(dr1["pH_Acid_CEB"].ToString()), 2);
-                feedpHunit = dr1["pH_Acid_CEB_Unit"].ToString();
+                acidTargetPH = Math.Round(Convert.ToDouble(dr1["pH_Acid_CEB"].ToString()), 2);
+                acidCEBUnit = dr1["pH_Acid_CEB_Unit"].ToString();
                 dblAcidDose = Math.Round(Convert.ToDouble(dr1["Acid_Dose_CEB"].ToString()), 2);
                 freeChlorine = Math.Round(Convert.ToDouble(dr1["Free_Chlorine_Dose_CEB"].ToString()), 2);
             }
@@ -488,7 +481,7 @@ namespace ProHE.BAL
             dblAcidMassFlowRate = Math.Round(dblAcidDose * dblCEBFlowRate * 1000 * 0.000001, 4);
 
             // Any unit other than "H2SO4" takes the HCl constants, including an empty value.
-            if (feedpHunit == "H2SO4")
+            if (acidCEBUnit == "H2SO4")
             {
                 dblSGChlorine = 1.2;
                 dblSGAcid = 1.8;
@@ -528,7 +521,7 @@ namespace ProHE.BAL
                 feedflowWaste_Drainsday, feedflowWaste_Drainshr, drainWaste, FF_WaterWaste, tot_prodWasteCC,
                 tot_WasteWaterModule, tot_WasteWaterStream, productWasteWithTL_M, productWasteWithTL_S,
                 net_permeateflowWithTL, netprod_flow, recovery, ChemCleanFlow, naocl,
-                tmprerature, productalkalnity, productTDS, actPH, pHTolerance, feedpHunit, dblAcidDose, freeChlorine, dblCEBFlowRate,
+                temperature, productAlkalinity, productTDS, actPH, acidTargetPH, acidCEBUnit, dblAcidDose, freeChlorine, dblCEBFlowRate,
                 dblNaOClMassFlowRate, dblAcidMassFlowRate, dblSGChlorine, dblSGAcid, dblNaOCIStrength, dblAcidStrength,
                 dblNaOCIV, dblAcidV, dblNaOCIVol, dblAcidVol);
 
@@ -547,10 +540,8 @@ namespace ProHE.BAL
 
             string filterExpression = "intProjectID = " + Program.p_intprojID + " And int_EquipId = " + Program.p_intCurrEquipID;
             //Get the calculation design criteria
-            DataTable dtMem = new DataTable();
-            DataTable dtHypo = new DataTable();
-            dtMem = SelectDtQry("tblProject_UF_MainDetails", filterExpression, Program.p_objCon_Project);
-            dtHypo = SelectDtQry("tblProject_UF_CHE_CAL", filterExpression, Program.p_objCon_Project);
+            DataTable dtMem = SelectDtQry("tblProject_UF_MainDetails", filterExpression, Program.p_objCon_Project);
+            DataTable dtHypo = SelectDtQry("tblProject_UF_CHE_CAL", filterExpression, Program.p_objCon_Project);
 
             //Declare ACC, CC1 and CC2 variables
             double durationBFlush = 0.0, freqNBFlush = 0.0, cyclePerHrNBFlush = 0.0,
@@ -665,11 +656,9 @@ namespace ProHE.BAL
 
             //Water waste through drain
 
-            double doubleResult = 0.0;
+            double doubleResult = noofmodules;
             int counter = 1;
-            double limit = 1;
-            limit = noofmodules;
-            doubleResult = noofmodules;
+            double limit = noofmodules;
             if (doubleResult == 0)
             {
                 doubleResult = 1;
@@ -729,20 +718,20 @@ namespace ProHE.BAL
             }
 
             //Chemical Concentration
-            double tmprerature = 0.0, productalkalnity = 0.0, productTDS = 0.0, actPH = 0.0, pHTolerance = 0.0;
-            string feedpHunit = "HCL";
+            double temperature = 0.0, productAlkalinity = 0.0, productTDS = 0.0, actPH = 0.0, acidTargetPH = 0.0;
+            string acidCEBUnit = "HCL";
             double dblAcidDose = 0.0, freeChlorine = 0.0, dblCEBFlowRate = 0.0, dblNaOClMassFlowRate = 0.0, dblAcidMassFlowRate = 0.0,
                 dblSGChlorine = 0.0, dblSGAcid = 0.0, dblNaOCIStrength = 0.0, dblAcidStrength = 0.0,
                 dblNaOCIV = 0.0, dblAcidV = 0.0, dblNaOCIVol = 0.0, dblAcidVol = 0.0;
 
             foreach (DataRow dr1 in dtHypo.Rows)
             {
-                tmprerature = Math.Round(Convert.ToDouble(dr1["dblTemperature"].ToString()), 2);
-                productalkalnity = Math.Round(Convert.ToDouble(dr1["dblAlkalinity"].ToString()), 2);
+                temperature = Math.Round(Convert.ToDouble(dr1["dblTemperature"].ToString()), 2);
+                productAlkalinity = Math.Round(Convert.ToDouble(dr1["dblAlkalinity"].ToString()), 2);
                 productTDS = Math.Round(Convert.ToDouble(dr1["dblTDS"].ToString()), 2);
                 actPH = Math.Round(Convert.ToDouble(dr1["dblFeedpH"].ToString()), 2);
-                pHTolerance = Math.Round(Convert.ToDouble(dr1["pH_Acid_CEB"].ToString()), 2);
-                feedpHunit = dr1["pH_Acid_CEB_Unit"].ToString();
+                acidTargetPH = Math.Round(Convert.ToDouble(dr1["pH_Acid_CEB"].ToString()), 2);
+                acidCEBUnit = dr1["pH_Acid_CEB_Unit"].ToString();
                 dblAcidDose = Math.Round(Convert.ToDouble(dr1["Acid_Dose_CEB"].ToString()), 2);
                 freeChlorine = Math.Round(Convert.ToDouble(dr1["Free_Chlorine_Dose_CEB"].ToString()), 2);
             }
@@ -752,7 +741,7 @@ namespace ProHE.BAL
             dblNaOClMassFlowRate = Math.Round(freeChlorine * dblCEBFlowRate * 1000 * 0.000001, 4);
             dblAcidMassFlowRate = Math.Round(dblAcidDose * dblCEBFlowRate * 1000 * 0.000001, 4);
 
-            if (feedpHunit == "H2SO4")
+            if (acidCEBUnit == "H2SO4")
             {
                 dblSGChlorine = 1.2;
                 dblSGAcid = 1.8;
@@ -785,7 +774,7 @@ namespace ProHE.BAL
                 feedflowWaste_Drainsday, feedflowWaste_Drainshr, drainWaste, FF_WaterWaste, tot_prodWasteCC,
                 tot_WasteWaterModule, tot_WasteWaterStream, productWasteWithTL_M, productWasteWithTL_S,
                 net_permeateflowWithTL, netprod_flow, recovery, ChemCleanFlow, naocl,
-                tmprerature, productalkalnity, productTDS, actPH, pHTolerance, feedpHunit, dblAcidDose, freeChlorine, dblCEBFlowRate,
+                temperature, productAlkalinity, productTDS, actPH, acidTargetPH, acidCEBUnit, dblAcidDose, freeChlorine, dblCEBFlowRate,
                 dblNaOClMassFlowRate, dblAcidMassFlowRate, dblSGChlorine, dblSGAcid, dblNaOCIStrength, dblAcidStrength,
                 dblNaOCIV, dblAcidV, dblNaOCIVol, dblAcidVol);
 
