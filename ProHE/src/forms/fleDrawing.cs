@@ -19,7 +19,7 @@ namespace ProHE.forms
         /// same folder that was listed.
         /// </summary>
         string drawingpath = string.Empty;
-        string tag = "";
+        string strTagNumber = "";
         
 
         private System.ComponentModel.IContainer components = null;
@@ -38,8 +38,8 @@ namespace ProHE.forms
 
 
         /// <summary>
-        /// Leaves tag unchanged if no row matches, so the folder then becomes the bare HE or VST
-        /// subfolder.
+        /// Leaves strTagNumber unchanged if no row matches, so the folder then becomes the bare HE or
+        /// VST subfolder.
         /// </summary>
         private void getTagNo()
         {
@@ -51,7 +51,7 @@ namespace ProHE.forms
                 {
                     if (Program.Dr_lvw != null)
                     { 
-                        tag = Program.Dr_lvw["strTagNumber"].ToString();
+                        strTagNumber = Program.Dr_lvw["strTagNumber"].ToString();
                     }
                 }
             }
@@ -82,21 +82,21 @@ namespace ProHE.forms
 
             getTagNo();
 
-            string Folder = "";
+            string Folder;
             // Any equipment kind other than "HE" is looked up under VST, for example
             // root\VST\E-101.
             if (Program.p_strWhichEquip=="HE")
-                Folder = drawingpath + "\\HE\\" + tag;
+                Folder = drawingpath + "\\HE\\" + strTagNumber;
             else
-                Folder = drawingpath + "\\VST\\" + tag;
+                Folder = drawingpath + "\\VST\\" + strTagNumber;
 
             if (System.IO.Directory.Exists(Folder))
             {
-                string[] strFile = System.IO.Directory.GetFiles(Folder, "*.dwg");
+                string[] strFiles = System.IO.Directory.GetFiles(Folder, "*.dwg");
 
-                foreach (string File in strFile)
+                foreach (string strFile in strFiles)
                 {
-                    strFileName = System.IO.Path.GetFileName(File);
+                    strFileName = System.IO.Path.GetFileName(strFile);
                     lvtItem = new ListViewItem(strFileName);
                     lstDrawing.Items.Add(lvtItem);
                 }
@@ -120,9 +120,9 @@ namespace ProHE.forms
                 string strFile;
 
                 if (Program.p_strWhichEquip == "HE")
-                    strFile = drawingpath + "\\HE\\" + tag + "\\" +  lstDrawing.SelectedItems[0].SubItems[0].Text; 
+                    strFile = drawingpath + "\\HE\\" + strTagNumber + "\\" +  lstDrawing.SelectedItems[0].SubItems[0].Text; 
                 else
-                    strFile = drawingpath + "\\VST\\" + tag + "\\" + lstDrawing.SelectedItems[0].SubItems[0].Text; 
+                    strFile = drawingpath + "\\VST\\" + strTagNumber + "\\" + lstDrawing.SelectedItems[0].SubItems[0].Text; 
                 
                 // Quotes the path so a file or folder name with spaces reaches the CAD program as
                 // one argument.
@@ -131,7 +131,7 @@ namespace ProHE.forms
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
 
         }
