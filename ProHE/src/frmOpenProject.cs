@@ -56,16 +56,15 @@ namespace ProHE
 			{
 				return;
 			}
-			ListViewItem item = new ListViewItem();
 			int index = this.listView1.SelectedItems[0].Index;
-			item = this.listView1.SelectedItems[0];
+			ListViewItem item = this.listView1.SelectedItems[0];
 			if (index < 0)
 			{
 				return;
 			}
 			// Column 1 holds the project code and column 2 the numeric ID. Convert.ToInt32 throws
 			// if that text is not a number.
-			Program.strProjectCode = item.SubItems[1].Text.ToString();
+			Program.strProjectCode = item.SubItems[1].Text;
 			Program.p_intprojID = Convert.ToInt32(item.SubItems[2].Text);
 			base.Close();
 		}

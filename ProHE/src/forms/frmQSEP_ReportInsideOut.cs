@@ -501,9 +501,9 @@ namespace ProHE.forms
 
         public static bool SaveMe(string strProjectName, string strProjectNo)
         {
-            string m_strfldNms = "intProjectID,int_EquipId,Project_Name,Project_No";
-            string m_strfldVals = Program.p_intprojID + "`^" + Program.p_intCurrEquipID + "`^" + strProjectName + "`^" + strProjectNo;
-            Program.p_objstdlnk.saveRecords(m_strfldNms, m_strfldVals, "tblProject_UF_REPORT_Details", "ID", Program.p_objCon_Project, WhereText());
+            string strfldNms = "intProjectID,int_EquipId,Project_Name,Project_No";
+            string strfldVals = Program.p_intprojID + "`^" + Program.p_intCurrEquipID + "`^" + strProjectName + "`^" + strProjectNo;
+            Program.p_objstdlnk.saveRecords(strfldNms, strfldVals, "tblProject_UF_REPORT_Details", "ID", Program.p_objCon_Project, WhereText());
             return true;
         }
 
