@@ -1,4 +1,4 @@
--- Schema of Project_BEM.mdb, in SQLites form: the Jet stand-in (stubs/JetStandIn) makes the database
+-- Schema of Project_BEM.mdb, in SQLite's form: the Jet stand-in (stubs/JetStandIn) makes the database
 -- from this file when the program opens it and it is missing. INT ids read back as Int32
 -- and are numbered by a trigger when an INSERT leaves them out; text compares without case.
 CREATE TABLE tblProject_BEM (
